@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using Microsoft.VisualBasic.Devices;
+
+namespace SolroRex.Browser.My
+{
+    [GeneratedCode("MyTemplate", "8.0.0.0"), EditorBrowsable(EditorBrowsableState.Never)]
+    internal class MyComputer : Computer
+    {
+        [EditorBrowsable(EditorBrowsableState.Never), DebuggerHidden]
+        public MyComputer()
+        {
+        }
+    }
+}

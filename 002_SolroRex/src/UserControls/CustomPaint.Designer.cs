@@ -1,0 +1,33 @@
+namespace SolroRex.UserControls
+{
+    partial class CustomPaint
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // CustomPaint
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "CustomPaint";
+            this.Size = new System.Drawing.Size(399, 77);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
