@@ -147,7 +147,7 @@ namespace SolroRex.Browser
                 Icon oIcon = MakeIcon(img, 16, true);
                 if (Information.IsNothing(oIcon))
                 {
-                    return My.Resources.Resources.ZalsaTroicon;
+                    return Properties.Resources.ZalsaTroicon;
                 }
                 else
                 {
@@ -158,7 +158,7 @@ namespace SolroRex.Browser
             {
                 // A failed request, a non-HTTP response or an image that cannot be decoded falls
                 // back to the bundled ZalsaTroicon.
-                return My.Resources.Resources.ZalsaTroicon;
+                return Properties.Resources.ZalsaTroicon;
             }
         }
 

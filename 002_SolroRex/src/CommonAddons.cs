@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace SolroRex
 {
-    public class CommonAddons : System.Windows.Forms.Form
+    public partial class CommonAddons : System.Windows.Forms.Form
     {
         List<WebClient> WCs = new List<WebClient>();
         // Reference Browser Main Form

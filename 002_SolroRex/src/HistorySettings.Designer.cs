@@ -79,6 +79,7 @@ namespace SolroRex
             // 
             this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList.Images.Add(Properties.Resources.ZalsaTroicon);
             this.imageList.Images.SetKeyName(0, "ZalsaTroicon.ico");
             // 
             // label1

@@ -110,6 +110,8 @@ namespace SolroRex
             // 
             this.MusicIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("MusicIcons.ImageStream")));
             this.MusicIcons.TransparentColor = System.Drawing.Color.Transparent;
+            // Blank placeholders stand for the MP3, WAV and WMA icons of the image stream.
+            this.MusicIcons.Images.AddRange(new System.Drawing.Image[] { Properties.Resources.music_icon, Properties.Resources.music_icon, Properties.Resources.music_icon });
             this.MusicIcons.Images.SetKeyName(0, "MP3.ico");
             this.MusicIcons.Images.SetKeyName(1, "WAV.ico");
             this.MusicIcons.Images.SetKeyName(2, "WMA.ico");
