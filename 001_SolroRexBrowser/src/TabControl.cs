@@ -97,9 +97,9 @@ namespace SolroRex.Tabs
             strip.Items.Remove(page.titleButton);
             strip.Items.Remove(page.closeButton);
             host.Controls.Remove(page.Form);
-            if (page == selectedPage && tabPages.Count > 0)
+            if (tabPages.Count > 0)
             {
-                SelectedTab = tabPages[Math.Min(index, tabPages.Count - 1)];
+                SelectedTab = page == selectedPage ? tabPages[Math.Min(index, tabPages.Count - 1)] : selectedPage;
             }
         }
 

@@ -112,6 +112,7 @@ namespace SolroRex
             this.Name = "HomePageSettings";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "HomePage Settings";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HomePageSettings_FormClosing);
             this.Load += new System.EventHandler(this.HomePageSettings_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

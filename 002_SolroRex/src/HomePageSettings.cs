@@ -4,7 +4,7 @@
  * reads those flags to set the starting state. Each user pick then rewrites all three flags so
  * that exactly one is true. It also locks or unlocks the boxes and swaps their text. The two
  * private string fields keep the custom addresses while another mode fills the boxes, so switching
- * back to Custom brings them back.
+ * back to Custom brings them back. Closing stores the custom addresses in HomePage1 and HomePage2.
  */
 using System;
 using System.ComponentModel;
@@ -61,6 +61,15 @@ namespace SolroRex
                 txturl2.ReadOnly = false;
                 txturl1.Text = SolroRex.Properties.Settings.Default.HomePage1;
                 txturl2.Text = SolroRex.Properties.Settings.Default.HomePage2;
+            }
+        }
+
+        private void HomePageSettings_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (custompageindex)
+            {
+                SolroRex.Properties.Settings.Default.HomePage1 = txturl1.Text;
+                SolroRex.Properties.Settings.Default.HomePage2 = txturl2.Text;
             }
         }
 

@@ -39,11 +39,13 @@ namespace SolroRex
 
                 if (SolroRex.Properties.Settings.Default.UseDLM)
                 {
+                    bool isFile = false;
                     //Check if url is File
                     foreach (string type in SolroRex.Properties.Settings.Default.DLTypes)
                     {
                         if (url.EndsWith(type))
                         {
+                            isFile = true;
                             ////Is not on DLHistory?
                             if (!_DLHistory.DH.Items.Contains(url))
                             {
@@ -67,12 +69,11 @@ namespace SolroRex
                             // the download window more than once.
                             break;
                         }
-                        else
-                        {
-                            SolroRex.Browser.IbrowserManager.CurrentBrowser.Navigate(lblinks.SelectedItem.ToString());
-                            SolroRex.Browser.IbrowserManager.CurrentBrowser.Document.Window.Focus();
-                            break;
-                        }
+                    }
+                    if (!isFile)
+                    {
+                        SolroRex.Browser.IbrowserManager.CurrentBrowser.Navigate(lblinks.SelectedItem.ToString());
+                        SolroRex.Browser.IbrowserManager.CurrentBrowser.Document.Window.Focus();
                     }
                 }
                 else

@@ -220,15 +220,15 @@ namespace AxWMPLib
 
         public void next()
         {
-            Move(1);
+            Skip(1);
         }
 
         public void previous()
         {
-            Move(-1);
+            Skip(-1);
         }
 
-        void Move(int step)
+        void Skip(int step)
         {
             if (current < 0) return;
             current = (current + step + playlist.count) % playlist.count;

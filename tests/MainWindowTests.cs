@@ -1,0 +1,251 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SolroRex.Browser;
+using SolroRex.Properties;
+using Xunit;
+
+namespace SolroRex.Tests
+{
+    public class MainWindowTests : IDisposable
+    {
+        Ibrowser main;
+
+        public void Dispose()
+        {
+            if (main != null && !main.IsDisposed)
+            {
+                main.Close();
+            }
+        }
+
+        frminvbrowser Tab
+        {
+            get { return (frminvbrowser)main.tc.SelectedForm; }
+        }
+
+        [Fact]
+        public void StartsAndNavigatesFromTheAddressBox()
+        {
+            string url = Ui.Titled("hello.html", "Hello Page");
+            main = Ui.StartBrowser();
+            Ui.Go(main, url);
+            Assert.Equal("Hello Page - SolroRex", main.Text);
+            Assert.Equal("Hello Page", Tab.Text);
+            Assert.Equal(url, main.cburl.Text);
+            Assert.Contains(url, main.cburl.Items.Cast<string>());
+            Assert.True(Settings.Default.URLHistory.Contains(url));
+            Assert.Equal("Done", main.lbstatus.Text);
+            Assert.False(main.sbprogbar.Visible);
+        }
+
+        [Fact]
+        public void StartsOnBothCustomHomePagesAndNewTabsGoHome()
+        {
+            string first = Ui.Titled("home1.html", "Home One");
+            string second = Ui.Titled("home2.html", "Home Two");
+            main = Ui.StartBrowser(settings =>
+            {
+                settings.BlankPage = false;
+                settings.CustomPage = true;
+                settings.HomePage1 = first;
+                settings.HomePage2 = second;
+            });
+            Ui.Loaded(second);
+            Assert.Equal(2, main.tc.TabPages.Count);
+            Assert.Equal(first, ((frminvbrowser)main.tc.TabPages[0].Form).wb.Url.AbsoluteUri);
+
+            Settings.Default.CustomPage = false;
+            Settings.Default.BlankPage = true;
+            Ui.Call(main, "newTabTool_Click", null, EventArgs.Empty);
+            Ui.Loaded("about:blank");
+            Assert.Equal(3, main.tc.TabPages.Count);
+        }
+
+        [Fact]
+        public void SwitchingTabsBringsBackTheirPageAndClosingTheLastButOneHidesCloseButtons()
+        {
+            string first = Ui.Titled("first.html", "First Page");
+            string second = Ui.Titled("second.html", "Second Page");
+            main = Ui.StartBrowser();
+            Ui.Go(main, first);
+            Ui.Call(main, "newTabTool_Click", null, EventArgs.Empty);
+            Ui.Loaded("about:blank");
+            Ui.Go(main, second);
+            Assert.True(main.tc.TabPages[0].CloseButtonVisible);
+            Assert.True(main.TravelButton.ButtonControl.BackEnabled);
+
+            main.tc.SelectedTab = main.tc.TabPages[0];
+            Assert.Equal("First Page - SolroRex", main.Text);
+            Assert.Equal(first, main.cburl.Text);
+            Assert.Equal(first, IbrowserManager.CurrentBrowser.Url.AbsoluteUri);
+
+            main.tc.TabPages[1].closeButton.PerformClick();
+            Ui.Until(() => main.tc.TabPages.Count == 1);
+            Assert.False(main.tc.TabPages[0].CloseButtonVisible);
+
+            for (int i = 0; i < 4; i++)
+            {
+                Ui.Call(main, "newTabTool_Click", null, EventArgs.Empty);
+                Ui.Loaded("about:blank");
+            }
+            Assert.True(main.tc.DropButtonVisible);
+        }
+
+        [Fact]
+        public void BackForwardAndRecentPages()
+        {
+            string first = Ui.Titled("back1.html", "Back One");
+            string second = Ui.Titled("back2.html", "Back Two");
+            main = Ui.StartBrowser();
+            Ui.Go(main, first);
+            Ui.Go(main, second);
+            Assert.False(main.TravelButton.ButtonControl.ForwardEnabled);
+
+            main.TravelButton.ButtonControl.btnback.PerformClick();
+            Ui.Loaded(first);
+            Assert.True(main.TravelButton.ButtonControl.ForwardEnabled);
+            main.TravelButton.ButtonControl.btnforward.PerformClick();
+            Ui.Loaded(second);
+
+            ToolStripItem recent = null;
+            foreach (ToolStripItem item in main.TravelbuttonCM.Items)
+            {
+                if (item.Text == "Back One")
+                {
+                    recent = item;
+                }
+            }
+            recent.PerformClick();
+            Ui.Loaded(first);
+        }
+
+        [Fact]
+        public void PageThatCannotLoadSaysSo()
+        {
+            main = Ui.StartBrowser();
+            Ui.Go(main, Ui.Server + "missing.html");
+            Assert.Equal("SolroRex cannot display the webpage", main.Text);
+            Assert.Equal("SolroRex cannot display the webpage", Tab.Text);
+        }
+
+        [Fact]
+        public void BlockedPopupShowsTheInfobarWhoseMenuOpensIt()
+        {
+            string popup = Ui.Titled("popup.html", "Popup");
+            string opener = Ui.Page("opener.html", "<html><head><title>Opener</title><script>window.open('popup.html')</script></head></html>");
+            main = Ui.StartBrowser();
+            Ui.Go(main, opener);
+            Ui.Until(() => Tab.infobar.Visible);
+            Assert.Equal(1, main.tc.TabPages.Count);
+
+            Ui.Call(Tab, "alwaysAllowPopupsFromThisSiteTool_Click", null, EventArgs.Empty);
+            Ui.Loaded(popup);
+            Assert.Equal(2, main.tc.TabPages.Count);
+            Assert.True(Settings.Default.UnblockedSites.Contains(popup));
+
+            Settings.Default.PopupBlocker = false;
+            main.cburl.Text = opener;
+            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Until(() => main.tc.TabPages.Count == 3);
+            Ui.Loaded(popup);
+        }
+
+        [Fact]
+        public void DownloadAddressLandsInTheDownloadManager()
+        {
+            string page = Ui.Titled("before.html", "Before");
+            string zip = Ui.Server + "archive.zip";
+            main = Ui.StartBrowser();
+            Ui.Go(main, page);
+            main.cburl.Text = zip;
+            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            DownloadHistory downloads = Ui.Get<DownloadHistory>(main, "_DLHistory");
+            Ui.Until(() => downloads.DH.Items.Contains(zip));
+            Assert.True(downloads.Visible);
+            Assert.Equal(page, IbrowserManager.CurrentBrowser.Url.AbsoluteUri);
+        }
+
+        [Fact]
+        public void FavoritesAreKeptAndOpen()
+        {
+            if (Directory.Exists(invbrowser.FavoritesFolder))
+            {
+                Directory.Delete(invbrowser.FavoritesFolder, true);
+            }
+            string url = Ui.Titled("favorite.html", "Favorite Page");
+            main = Ui.StartBrowser();
+            Ui.Go(main, url);
+            Ui.Call(Tab, "currentURLToFavoritesTool_Click", null, EventArgs.Empty);
+            main.Close();
+
+            main = Ui.StartBrowser();
+            ToolStripMenuItem favorites = Ui.Get<ToolStripMenuItem>(main, "FavoritesMenu");
+            Assert.Equal("Favorite Page", favorites.DropDownItems[0].Text);
+            favorites.DropDownItems[0].PerformClick();
+            Ui.Loaded(url);
+        }
+
+        [Fact]
+        public void ClosingKeepsHistoryUntilTheClearingWeekday()
+        {
+            string url = Ui.Titled("kept.html", "Kept");
+            main = Ui.StartBrowser();
+            Ui.Go(main, url);
+            main.Close();
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.URLHistory.Contains(url));
+
+            main = Ui.StartBrowser(fresh: false);
+            Assert.Contains(url, main.cburl.Items.Cast<string>());
+            main.Close();
+
+            Settings.Default.ZalsaTroHistoryDayClearing = DateTime.Today.DayOfWeek.ToString();
+            main = Ui.StartBrowser(fresh: false);
+            Assert.False(Settings.Default.URLHistory.Contains(url));
+        }
+
+        [Fact]
+        public void PrivateBrowsingLeavesNoHistoryAndShowTagsIsStored()
+        {
+            string url = Ui.Titled("private.html", "Private");
+            main = Ui.StartBrowser();
+            main.privateBrowsingTool.PerformClick();
+            Ui.Go(main, url);
+            Assert.False(Settings.Default.URLHistory.Contains(url));
+            Assert.Equal(0, main.cburl.Items.Count);
+
+            Ui.Get<ToolStripMenuItem>(main, "showTagsTool").PerformClick();
+            Assert.True(Settings.Default.ShowTags);
+        }
+
+        [Fact]
+        public void TabMenuShowsSourceAddsUnblockedSitesAndOpensPopupSettings()
+        {
+            string url = Ui.Titled("source.html", "Source Page", "<p>body text</p>");
+            main = Ui.StartBrowser();
+            Ui.Go(main, url);
+            Ui.Call(Tab, "showSourceTool_Click", null, EventArgs.Empty);
+            Form source = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.Text.StartsWith("Source"))
+                {
+                    source = form;
+                }
+            }
+            Assert.Contains("<p>body text</p>", source.Controls[0].Text);
+            source.Close();
+
+            Ui.Call(Tab, "currentURLToBlockedSitesTool_Click", null, EventArgs.Empty);
+            Ui.Loaded(url);
+            Assert.True(Settings.Default.UnblockedSites.Contains(url));
+
+            Ui.Call(Tab, "popupBlockerSettingsTool_Click", null, EventArgs.Empty);
+            AdditionalSettings settings = Ui.Get<AdditionalSettings>(main, "_AdditionalSettings");
+            Assert.True(settings.Visible);
+            Assert.Contains(url, settings.lbsites.Items.Cast<string>());
+        }
+    }
+}
