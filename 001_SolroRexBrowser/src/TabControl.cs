@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SolroRex.Tabs
@@ -12,6 +13,8 @@ namespace SolroRex.Tabs
     /// </summary>
     public class TabControl : UserControl
     {
+        private static readonly MethodInfo OnEnterMethod = typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly MethodInfo OnLeaveMethod = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
         private ToolStrip strip;
         private ToolStripDropDownButton dropButton;
         private Panel host;
@@ -59,13 +62,23 @@ namespace SolroRex.Tabs
             get { return selectedPage; }
             set
             {
+                // The form of a tab is left and entered as its tab goes and comes to the front, as
+                // a control is when it loses and takes the focus; Mono raises neither for a Form.
+                TabPage previous = selectedPage;
+                if (previous != value && tabPages.pages.Contains(previous))
+                {
+                    OnLeaveMethod.Invoke(previous.Form, new object[] { EventArgs.Empty });
+                }
                 selectedPage = value;
                 foreach (TabPage page in tabPages)
                 {
                     page.titleButton.Checked = page == value;
                 }
                 value.Form.BringToFront();
-                value.Form.Focus();
+                if (previous != value)
+                {
+                    OnEnterMethod.Invoke(value.Form, new object[] { EventArgs.Empty });
+                }
                 if (SelectedTabChanged != null)
                 {
                     SelectedTabChanged(this, EventArgs.Empty);

@@ -193,12 +193,6 @@ namespace SolroRex
             }
         }
 
-        private void speedDialTool_Click(object sender, EventArgs e)
-        {
-            Settings.Default.SpeedFocus = true;
-            tc.TabPages.Add(new SpeedDial(this));
-        }
-
         private void aboutTool_Click(object sender, EventArgs e)
         {
             Form about = new Form();
@@ -261,7 +255,7 @@ namespace SolroRex
             MenuItem(ToolsMenu, "Home Page Settings", Resources.Home16, delegate { new HomePageSettings().Show(); });
             this.historyViewerTool = MenuItem(ToolsMenu, "History Viewer", Resources.history, delegate { new HistoryViewer(this).Show(); });
             this.historySettingsTool = MenuItem(ToolsMenu, "History Settings", null, delegate { new HistorySettings(this).Show(); });
-            MenuItem(ToolsMenu, "Speed Dial", null, speedDialTool_Click);
+            MenuItem(ToolsMenu, "Speed Dial", null, delegate { tc.TabPages.Add(new SpeedDial(this)); });
             MenuItem(ToolsMenu, "Hyperlinks Of Current Page", null, delegate { new HyperlinksList(_DLHistory).Show(); });
             MenuItem(ToolsMenu, "Images Of Current Page", null, delegate { new ImagesList().Show(); });
             MenuItem(ToolsMenu, "Common Addons", null, delegate { new CommonAddons(this).Show(); });

@@ -145,7 +145,7 @@ namespace SolroRex
         {
             var tn = new TreeNode();
 
-            tn.Text = song.Substring(song.LastIndexOf("\\") + 1);
+            tn.Text = song.Substring(song.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
             string Songname = tn.Text;
             string truesongname = "";
