@@ -150,6 +150,25 @@ namespace SolroRex.Tests
             });
         }
 
+        /// <summary>
+        /// Chooses an entry of the main window's menu bar.
+        /// </summary>
+        public static void Menu(Ibrowser main, string menu, string entry)
+        {
+            foreach (ToolStripMenuItem top in main.MainMenuStrip.Items)
+            {
+                foreach (ToolStripItem item in top.DropDownItems)
+                {
+                    if (top.Text == menu && item.Text == entry)
+                    {
+                        item.PerformClick();
+                        return;
+                    }
+                }
+            }
+            Assert.True(false, "no menu entry " + entry);
+        }
+
         public static T Open<T>() where T : Form
         {
             foreach (Form form in Application.OpenForms)

@@ -12,6 +12,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -147,6 +148,13 @@ namespace Mono.WebKit
 
         public void Reload()
         {
+            // Mono's Control.OnEnabledChanged calls Refresh, which WebBrowser turns into a reload, so
+            // every modal dialog would reload every page; Internet Explorer reloads on request only.
+            foreach (StackFrame frame in new StackTrace().GetFrames())
+            {
+                if (frame.GetMethod().Name == "OnEnabledChanged")
+                    return;
+            }
             if (current >= 0)
                 Begin(history[current], null);
         }

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SolroRex.Browser;
+using SolroRex.Properties;
+using Xunit;
+
+namespace SolroRex.Tests
+{
+    public class ToolsTests : IDisposable
+    {
+        Ibrowser main;
+
+        public void Dispose()
+        {
+            if (main != null && !main.IsDisposed)
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void DownloadManagerSavesAFileFromAServerAndKeepsItsHistory()
+        {
+            byte[] payload = new byte[50000];
+            new Random(1).NextBytes(payload);
+            File.WriteAllBytes(Path.Combine(Ui.Folder, "payload.bin"), payload);
+            string target = Path.Combine(Ui.Folder, "downloads") + "/";
+            if (Directory.Exists(target))
+            {
+                Directory.Delete(target, true);
+            }
+            Directory.CreateDirectory(target);
+            string url = Ui.Server + "payload.bin";
+            main = Ui.StartBrowser();
+            Ui.Menu(main, "Tools", "Download Manager");
+            DownloadHistory downloads = Ui.Get<DownloadHistory>(main, "_DLHistory");
+            Ui.Get<TextBox>(downloads, "tbsavelocation").Text = target;
+            Ui.Get<TextBox>(downloads, "txtmanurl").Text = url;
+            Ui.Get<Button>(downloads, "btndownload").PerformClick();
+            ListView list = Ui.Get<ListView>(downloads, "lvdownloads");
+            Ui.Until(() => list.Items.Count == 1 && list.Items[0].SubItems[3].Text == "Yes");
+            Assert.Equal(new[] { "payload.bin", "100%", "48.83 KB" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(i => i.Text));
+            Assert.Equal(payload, File.ReadAllBytes(target + "payload.bin"));
+
+            Ui.WhileModal(delegate
+            {
+                DLSettingsDialog dialog = Ui.Open<DLSettingsDialog>();
+                dialog?.Close();
+                return dialog != null;
+            });
+            Ui.Get<Button>(downloads, "btndlsettings").PerformClick();
+
+            list.Items[0].Selected = true;
+            Ui.Call(downloads, "lvdownloads_Click", list, EventArgs.Empty);
+            Button clear = Ui.Get<Button>(downloads, "btncanceldls");
+            Assert.Equal("Clear Selected Download(s)", clear.Text);
+            clear.PerformClick();
+            Assert.Empty(list.Items);
+
+            main.Close();
+            main = Ui.StartBrowser(fresh: false);
+            Ui.Menu(main, "Tools", "Download Manager");
+            Assert.Contains(url, Ui.Get<DownloadHistory>(main, "_DLHistory").DH.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void AdditionalSettingsStoreSitesModeAndSwitchesWhenClosed()
+        {
+            main = Ui.StartBrowser();
+            Ui.Menu(main, "Tools", "Popup Blocker And Additional Settings");
+            AdditionalSettings settings = Ui.Get<AdditionalSettings>(main, "_AdditionalSettings");
+            Ui.Get<TextBox>(settings, "txtsite").Text = "sites.example";
+            Ui.Get<Button>(settings, "btnaddurl").PerformClick();
+            Ui.Get<RadioButton>(settings, "radiodisabled").Checked = true;
+            Ui.Get<CheckBox>(settings, "chkmusic").Checked = false;
+            Ui.Get<CheckBox>(settings, "chkzalsatrohist").Checked = false;
+            Ui.Get<Button>(settings, "btnclose").PerformClick();
+
+            Assert.False(settings.Visible);
+            Assert.True(Settings.Default.UnblockedSites.Contains("sites.example"));
+            Assert.False(Settings.Default.PopupBlocker);
+            Assert.False(main.mediaplayer.Visible);
+            Assert.False(main.MusicMenu.Available);
+            Ui.Call(main, "ToolsMenu_DropDownOpening", null, EventArgs.Empty);
+            Assert.False(Ui.Get<ToolStripMenuItem>(main, "historyViewerTool").Available);
+        }
+
+        [Fact]
+        public void HistoryViewerListsFiltersOpensAndClearsTheHistory()
+        {
+            string visited = Ui.Server + "visited.html";
+            Ui.Titled("visited.html", "Visited");
+            string other = Ui.Server + "other.html";
+            main = Ui.StartBrowser(settings => settings.URLHistory = new StringCollection { visited, other });
+            Ui.Menu(main, "Tools", "History Viewer");
+            HistoryViewer viewer = Ui.Open<HistoryViewer>();
+            TreeView list = Ui.Get<TreeView>(viewer, "tvlist");
+            ComboBox filter = Ui.Get<ComboBox>(viewer, "cbfilterlist");
+            Ui.Until(() => filter.Items.Contains("None"));
+            Assert.Equal(new[] { visited, other, "about:blank" }, list.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            filter.SelectedItem = "URLS";
+            Assert.Equal(3, list.Nodes.Count);
+            filter.SelectedItem = "None";
+
+            list.SelectedNode = list.Nodes[1];
+            Ui.Call(viewer, "btnhistitem_Click", null, EventArgs.Empty);
+            Assert.False(Settings.Default.URLHistory.Contains(other));
+            Assert.DoesNotContain(other, main.cburl.Items.Cast<string>());
+
+            Ui.Call(viewer, "tvlist_NodeMouseDoubleClick", list, new TreeNodeMouseClickEventArgs(list.Nodes[0], MouseButtons.Left, 2, 0, 0));
+            Ui.Loaded(visited);
+            Assert.Equal(2, main.tc.TabPages.Count);
+
+            Ui.DismissMessageBox();
+            Ui.Get<Button>(viewer, "btnclearhist").PerformClick();
+            Assert.Empty(list.Nodes);
+            Assert.Equal(0, Settings.Default.URLHistory.Count);
+            Assert.Empty(main.cburl.Items);
+        }
+
+        [Fact]
+        public void SpeedDialSetThroughItsDialogIsBackOnANewSpeedDial()
+        {
+            string page = Ui.Server + "dial.html";
+            Ui.Titled("dial.html", "Dial Page");
+            main = Ui.StartBrowser(settings => settings.URLHistory = new StringCollection { page });
+            Ui.Menu(main, "Tools", "Speed Dial");
+            SpeedDial dial = (SpeedDial)main.tc.SelectedForm;
+            Assert.Equal("Speed Dial  - SolroRex", main.Text);
+
+            Ui.WhileModal(delegate
+            {
+                SpeedDialDialog dialog = Ui.Open<SpeedDialDialog>();
+                if (dialog == null)
+                {
+                    return false;
+                }
+                ComboBox location = Ui.Get<ComboBox>(dialog, "cblocation");
+                if (location.SelectedIndex < 0)
+                {
+                    location.SelectedIndex = 0;
+                }
+                Button ok = Ui.Get<Button>(dialog, "btnOK");
+                if (ok.Enabled)
+                {
+                    ok.PerformClick();
+                }
+                return ok.Enabled;
+            });
+            dial.speedDialfrm1.addDialTool.PerformClick();
+            Assert.Equal("Dial Page", Settings.Default.SD1Title);
+            Assert.Equal(page, Settings.Default.SD1URL);
+            Assert.Equal("Dial Page", dial.speedDialfrm1.lbtitle.Text);
+            dial.Close();
+
+            Ui.Menu(main, "Tools", "Speed Dial");
+            SpeedDial again = (SpeedDial)main.tc.SelectedForm;
+            Ui.Until(() => again.speedDialfrm1.lbtitle.Text == "Dial Page");
+            Assert.Equal("Website Title", again.speedDialfrm2.lbtitle.Text);
+            Ui.Call(again, "pb1_MouseClick", again.speedDialfrm1.pb, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Ui.Loaded(page);
+            Assert.Equal("Dial Page - SolroRex", main.Text);
+        }
+
+        [Fact]
+        public void SpellCheckCountsMisspeltWordsAndSuggests()
+        {
+            main = Ui.StartBrowser();
+            Ui.Call(main.tc.SelectedForm, "spellCheckTool_Click", null, EventArgs.Empty);
+            SpellCheck check = Ui.Open<SpellCheck>();
+            Ui.Get<RichTextBox>(check, "txtwords").Text = "Thiss is a tset";
+            Ui.Get<Button>(check, "btncheckspell").PerformClick();
+            Assert.Equal("Spell checking completed! There was a total of 2 errors.", Ui.Get<Label>(check, "lbwords").Text);
+            Assert.Contains("This", Ui.Get<ListBox>(check, "lbsuggestions").Items.Cast<string>());
+            check.Close();
+        }
+
+        [Fact]
+        public void HyperlinksListOpensLinksAndSendsFilesToTheDownloadManager()
+        {
+            string linked = Ui.Titled("linked.html", "Linked");
+            string page = Ui.Titled("links.html", "Links", "<a href='linked.html'>page</a><a href='files/setup.zip'>file</a><a name='top'>no link</a>");
+            main = Ui.StartBrowser();
+            Ui.Go(main, page);
+            Ui.Menu(main, "Tools", "Hyperlinks Of Current Page");
+            HyperlinksList links = Ui.Open<HyperlinksList>();
+            ListBox list = Ui.Get<ListBox>(links, "lblinks");
+            string zip = new Uri(new Uri(page), "files/setup.zip").AbsoluteUri;
+            Assert.Equal(new[] { linked, zip }, list.Items.Cast<string>());
+
+            list.SelectedIndex = 1;
+            Ui.Call(links, "lblinks_DoubleClick", list, EventArgs.Empty);
+            Assert.Contains(zip, Ui.Get<DownloadHistory>(main, "_DLHistory").DH.Items.Cast<string>());
+            list.SelectedIndex = 0;
+            Ui.Call(links, "lblinks_DoubleClick", list, EventArgs.Empty);
+            Ui.Loaded(linked);
+            links.Close();
+        }
+
+        [Fact]
+        public void ImagesListLoadsThePageImagesAndSetsOneAsBackground()
+        {
+            using (Bitmap picture = new Bitmap(8, 6))
+            {
+                picture.Save(Path.Combine(Ui.Folder, "picture.png"));
+            }
+            string page = Ui.Server + "images.html";
+            Ui.Titled("images.html", "Images", "<img src='picture.png'>");
+            Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop").Close();
+            main = Ui.StartBrowser();
+            Ui.Go(main, page);
+            Ui.Menu(main, "Tools", "Images Of Current Page");
+            ImagesList images = Ui.Open<ImagesList>();
+            FlowLayoutPanel panel = Ui.Get<FlowLayoutPanel>(images, "flp");
+            Assert.Equal(new Size(8, 6), panel.Controls.OfType<PictureBox>().Single().Image.Size);
+
+            Ui.Get<ToolStripStatusLabel>(images, "statuslabel").Text = Ui.Server + "picture.png";
+            Ui.Call(images, "setAsBackgroundTool_Click", null, EventArgs.Empty);
+            string wallpaper = Path.Combine(Path.GetTempPath(), "ZalsaTroWallpaper.bmp");
+            string recorded = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "User32", "Wallpaper");
+            Assert.Equal(wallpaper, File.ReadAllText(recorded));
+            Assert.Equal("BM", new string(File.ReadAllText(wallpaper).Take(2).ToArray()));
+            Assert.Equal("2", Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop").GetValue("WallpaperStyle"));
+            images.Close();
+        }
+
+        [Fact]
+        public void AboutScrollsTheProgramNameAndCommonAddonsOpens()
+        {
+            main = Ui.StartBrowser();
+            Ui.Menu(main, "Help", "About SolroRex");
+            ctlScrollAbout about = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.Text == "About SolroRex")
+                {
+                    about = (ctlScrollAbout)form.Controls[0];
+                }
+            }
+            Assert.Equal("SolroRex", about.DisplayItems[1].Text);
+            Assert.True(about.IsScrolling);
+            about.FindForm().Close();
+
+            Ui.Menu(main, "Tools", "Common Addons");
+            Assert.True(Settings.Default.CommonDialogOpened);
+            Settings.Default.FirstRun = false;
+            Ui.Open<CommonAddons>().Close();
+            Assert.False(Settings.Default.CommonDialogOpened);
+        }
+    }
+}
