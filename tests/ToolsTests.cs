@@ -124,6 +124,25 @@ namespace SolroRex.Tests
         }
 
         [Fact]
+        public void HistorySettingsRemoveAnAddressAndKeepTheClearingDay()
+        {
+            main = Ui.StartBrowser(settings => settings.URLHistory = new StringCollection { "http://one.example/", "http://two.example/" });
+            Ui.Menu(main, "Tools", "History Settings");
+            HistorySettings history = Ui.Open<HistorySettings>();
+            TreeView list = Ui.Get<TreeView>(history, "tvurls");
+            Assert.Equal(3, list.Nodes.Count);
+            list.SelectedNode = list.Nodes[0];
+            Ui.Call(history, "removeSelectedURLTool_Click", null, EventArgs.Empty);
+            Assert.False(Settings.Default.URLHistory.Contains("http://one.example/"));
+            Assert.DoesNotContain("http://one.example/", main.cburl.Items.Cast<string>());
+            Assert.Equal(2, list.Nodes.Count);
+
+            Ui.Get<ComboBox>(history, "cbday").SelectedItem = "Friday";
+            history.Close();
+            Assert.Equal("Friday", Settings.Default.ZalsaTroHistoryDayClearing);
+        }
+
+        [Fact]
         public void SpeedDialSetThroughItsDialogIsBackOnANewSpeedDial()
         {
             string page = Ui.Server + "dial.html";

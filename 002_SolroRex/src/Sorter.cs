@@ -18,8 +18,8 @@ namespace SolroRex
             
             if (column == 2)//Then we will sort by the item number
             {
-                int xItemNumber = ParseListItemString(lX.SubItems[column].ToString());
-                int yItemNumber = ParseListItemString(lY.SubItems[column].ToString());
+                int xItemNumber = int.Parse(lX.SubItems[column].Text);
+                int yItemNumber = int.Parse(lY.SubItems[column].Text);
                 if(bAscending)
                 {
                     if (xItemNumber < yItemNumber)
@@ -44,26 +44,13 @@ namespace SolroRex
             }
             else//Else we will sort by name, date or length
             {
-                string lhs = lX.SubItems[column].ToString();
-                string rhs = lY.SubItems[column].ToString();
+                string lhs = lX.SubItems[column].Text;
+                string rhs = lY.SubItems[column].Text;
                 if (bAscending)
                     return string.Compare(lhs, rhs);
                 else
                     return -string.Compare(lhs, rhs);
             }
-        }
-
-        private int ParseListItemString(string x)
-        {
-            int countReducer = 0;
-            for (int index = x.Length -1; index >=0; index--, countReducer++)
-            {
-                if (x[index] == '{')
-                    break;
-            }
-            
-            return int.Parse(x.Substring(x.Length - countReducer,countReducer - 1));
-
         }
     }
 }

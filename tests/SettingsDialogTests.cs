@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+using SolroRex.Properties;
+using Xunit;
+
+namespace SolroRex.Tests
+{
+    public class SettingsDialogTests
+    {
+        [Fact]
+        public void DownloadSettingsAreWrittenWhenTheDialogCloses()
+        {
+            Ui.FreshSettings();
+            DLSettingsDialog dialog = new DLSettingsDialog();
+            dialog.Show();
+            ComboBox type = Ui.Get<ComboBox>(dialog, "cbshutdowntype");
+            Assert.False(type.Enabled);
+            Ui.Get<CheckBox>(dialog, "chkautoshutdown").Checked = true;
+            type.SelectedItem = "Restart Windows";
+            dialog.Close();
+            Assert.True(Settings.Default.AutoShutdownFeature);
+            Assert.True(Settings.Default.RestartWindows);
+            Assert.False(Settings.Default.ShutdownWindows);
+
+            dialog = new DLSettingsDialog();
+            dialog.Show();
+            Assert.Equal("Shutdown Windows", Ui.Get<ComboBox>(dialog, "cbshutdowntype").SelectedItem);
+            Ui.Get<CheckBox>(dialog, "chkautoshutdown").Checked = false;
+            dialog.Close();
+            Assert.False(Settings.Default.AutoShutdownFeature);
+        }
+
+        [Fact]
+        public void HomePageChoiceAndCustomAddressesAreWritten()
+        {
+            Ui.FreshSettings();
+            Settings.Default.BlankPage = false;
+            Settings.Default.CustomPage = true;
+            Settings.Default.LastVisited = "last.example";
+            HomePageSettings dialog = new HomePageSettings();
+            dialog.Show();
+            ComboBox choice = Ui.Get<ComboBox>(dialog, "cbsettings");
+            TextBox first = Ui.Get<TextBox>(dialog, "txturl1");
+            TextBox second = Ui.Get<TextBox>(dialog, "txturl2");
+            Assert.Equal(1, choice.SelectedIndex);
+            first.Text = "http://first.example/";
+            second.Text = "http://second.example/";
+
+            choice.SelectedIndex = 2;
+            Ui.Call(dialog, "cbsettings_SelectionChangeCommitted", choice, EventArgs.Empty);
+            Assert.True(Settings.Default.LastVisitedPage);
+            Assert.Equal("last.example", first.Text);
+            Assert.True(first.ReadOnly);
+
+            choice.SelectedIndex = 1;
+            Ui.Call(dialog, "cbsettings_SelectionChangeCommitted", choice, EventArgs.Empty);
+            Assert.Equal("http://second.example/", second.Text);
+            dialog.Close();
+            Assert.True(Settings.Default.CustomPage);
+            Assert.False(Settings.Default.LastVisitedPage);
+            Assert.Equal("http://first.example/", Settings.Default.HomePage1);
+            Assert.Equal("http://second.example/", Settings.Default.HomePage2);
+
+            dialog = new HomePageSettings();
+            dialog.Show();
+            choice = Ui.Get<ComboBox>(dialog, "cbsettings");
+            choice.SelectedIndex = 0;
+            Ui.Call(dialog, "cbsettings_SelectionChangeCommitted", choice, EventArgs.Empty);
+            dialog.Close();
+            Assert.True(Settings.Default.BlankPage);
+            Assert.Equal("http://first.example/", Settings.Default.HomePage1);
+        }
+
+        [Fact]
+        public void UnZipWritesEntriesAndSkipsOneLeavingTheFolder()
+        {
+            string folder = Path.Combine(Ui.Folder, "unzip", "target") + "/";
+            string zip = Path.Combine(Ui.Folder, "unzip", "archive.zip");
+            if (Directory.Exists(Path.GetDirectoryName(zip)))
+            {
+                Directory.Delete(Path.GetDirectoryName(zip), true);
+            }
+            Directory.CreateDirectory(folder);
+            using (ZipOutputStream output = new ZipOutputStream(File.Create(zip)))
+            {
+                foreach (string name in new[] { "inside.txt", "../outside.txt" })
+                {
+                    output.PutNextEntry(new ZipEntry(name));
+                    byte[] data = System.Text.Encoding.ASCII.GetBytes("content of " + name);
+                    output.Write(data, 0, data.Length);
+                }
+            }
+            ZipHelp.UnZip(zip, folder, 4);
+            Assert.Equal("content of inside.txt", File.ReadAllText(folder + "inside.txt"));
+            Assert.False(File.Exists(Path.Combine(Ui.Folder, "unzip", "outside.txt")));
+        }
+
+        [Fact]
+        public void SorterOrdersTheNumberColumnByValueAndOthersByText()
+        {
+            ListViewItem ten = new ListViewItem(new[] { "b", "x", "10" });
+            ListViewItem nine = new ListViewItem(new[] { "a", "y", "9" });
+            Sorter sorter = new Sorter();
+            sorter.column = 2;
+            Assert.Equal(1, sorter.Compare(ten, nine));
+            Assert.Equal(0, sorter.Compare(ten, ten));
+            sorter.bAscending = false;
+            Assert.Equal(-1, sorter.Compare(ten, nine));
+            sorter.column = 0;
+            Assert.True(sorter.Compare(ten, nine) < 0);
+            sorter.bAscending = true;
+            Assert.True(sorter.Compare(ten, nine) > 0);
+        }
+    }
+}
