@@ -58,7 +58,7 @@ namespace SolroRex.Tests
 
             Settings.Default.CustomPage = false;
             Settings.Default.BlankPage = true;
-            Ui.Call(main, "newTabTool_Click", null, EventArgs.Empty);
+            Ui.Shortcut(main, Keys.Control | Keys.T);
             Ui.Loaded("about:blank");
             Assert.Equal(3, main.tc.TabPages.Count);
         }
@@ -76,8 +76,14 @@ namespace SolroRex.Tests
             Assert.True(main.tc.TabPages[0].CloseButtonVisible);
             Assert.True(main.TravelButton.ButtonControl.BackEnabled);
 
+            // A modal dialog disables the window and enables it again.
+            main.Enabled = false;
+            main.Enabled = true;
             main.tc.SelectedTab = main.tc.TabPages[0];
             Assert.Equal("First Page - SolroRex", main.Text);
+            main.tc.SelectedTab = main.tc.TabPages[1];
+            Assert.Equal("Second Page", Tab.Text);
+            main.tc.SelectedTab = main.tc.TabPages[0];
             Assert.Equal(first, main.cburl.Text);
             Assert.Equal(first, IbrowserManager.CurrentBrowser.Url.AbsoluteUri);
 
@@ -90,7 +96,7 @@ namespace SolroRex.Tests
                 Ui.Call(main, "newTabTool_Click", null, EventArgs.Empty);
                 Ui.Loaded("about:blank");
             }
-            Assert.True(main.tc.DropButtonVisible);
+            Assert.Equal(ToolStripItemPlacement.Main, Ui.Get<ToolStripDropDownButton>(main.tc, "dropButton").Placement);
         }
 
         [Fact]
@@ -177,7 +183,8 @@ namespace SolroRex.Tests
             string url = Ui.Titled("favorite.html", "Favorite Page");
             main = Ui.StartBrowser();
             Ui.Go(main, url);
-            Ui.Call(Tab, "currentURLToFavoritesTool_Click", null, EventArgs.Empty);
+            Ui.PageMenu(Tab);
+            Ui.Get<ToolStripMenuItem>(Tab, "currentURLToFavoritesTool").PerformClick();
             main.Close();
 
             main = Ui.StartBrowser();

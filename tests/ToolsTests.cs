@@ -184,6 +184,13 @@ namespace SolroRex.Tests
             Ui.Call(again, "pb1_MouseClick", again.speedDialfrm1.pb, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Ui.Loaded(page);
             Assert.Equal("Dial Page - SolroRex", main.Text);
+
+            // The dial's tab has the main window's tools.
+            string zip = Ui.Server + "dialed.zip";
+            main.cburl.Text = zip;
+            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Until(() => main._DLHistory.DH.Items.Contains(zip));
+            Ui.PageMenu((frminvbrowser)main.tc.SelectedForm);
         }
 
         [Fact]

@@ -169,6 +169,26 @@ namespace SolroRex.Tests
             Assert.True(false, "no menu entry " + entry);
         }
 
+        /// <summary>
+        /// Shows the tab's page menu over the page, as a right-click does, and waits until it is open.
+        /// </summary>
+        public static ContextMenuStrip PageMenu(frminvbrowser tab)
+        {
+            ContextMenuStrip menu = tab.wb.ContextMenuStrip;
+            menu.Show(tab.wb, new System.Drawing.Point(20, 20));
+            Until(() => menu.Visible);
+            return menu;
+        }
+
+        /// <summary>
+        /// Presses a shortcut key in a window, as Mono's message loop hands it to the menus.
+        /// </summary>
+        public static void Shortcut(Form window, Keys keys)
+        {
+            Message keyDown = Message.Create(window.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
+            typeof(ToolStripManager).GetMethod("ProcessCmdKey", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { keyDown, keys });
+        }
+
         public static T Open<T>() where T : Form
         {
             foreach (Form form in Application.OpenForms)

@@ -49,7 +49,11 @@ namespace SolroRex.Tabs
         public bool DropButtonVisible
         {
             get { return dropButton.Available; }
-            set { dropButton.Available = value; }
+            set
+            {
+                dropButton.Available = value;
+                strip.PerformLayout();
+            }
         }
 
         public Form SelectedForm

@@ -16,10 +16,10 @@ namespace SolroRex
     /// </summary>
     public class Ibrowser : Form
     {
-        DownloadHistory _DLHistory;
-        AdditionalSettings _AdditionalSettings;
-        MusicLibrary _MusicLib;
-        GINMedia _GINMedia;
+        internal DownloadHistory _DLHistory;
+        internal AdditionalSettings _AdditionalSettings;
+        internal MusicLibrary _MusicLib;
+        internal GINMedia _GINMedia;
 
         internal SolroRex.Tabs.TabControl tc;
         internal ToolStripComboBox cburl;
@@ -210,9 +210,10 @@ namespace SolroRex
             about.Show(this);
         }
 
-        private ToolStripMenuItem MenuItem(ToolStripMenuItem parent, string text, Image image, EventHandler click)
+        private ToolStripMenuItem MenuItem(ToolStripMenuItem parent, string text, Image image, EventHandler click, Keys shortcut = Keys.None)
         {
             ToolStripMenuItem item = new ToolStripMenuItem(text, image, click);
+            item.ShortcutKeys = shortcut;
             parent.DropDownItems.Add(item);
             return item;
         }
@@ -247,7 +248,7 @@ namespace SolroRex
             ToolStripMenuItem helpMenu = new ToolStripMenuItem("Help");
             this.SuspendLayout();
 
-            MenuItem(fileMenu, "New Tab", Resources.tab_icon, newTabTool_Click).ShortcutKeys = Keys.Control | Keys.T;
+            MenuItem(fileMenu, "New Tab", Resources.tab_icon, newTabTool_Click, Keys.Control | Keys.T);
             MenuItem(fileMenu, "Exit", null, delegate { Close(); });
 
             MenuItem(ToolsMenu, "Download Manager", null, delegate { _DLHistory.Show(); _DLHistory.Focus(); });

@@ -32,10 +32,10 @@ namespace SolroRex
         public frminvbrowser(Ibrowser frmIbrowser, DownloadHistory frmdlhistory, AdditionalSettings frmadditionalsettings, MusicLibrary frmMusicLib, GINMedia frmGINMedia)
         {
             _Ibrowser = frmIbrowser;
-            _DLHistory = frmdlhistory;
-            _MusicLib = frmMusicLib;
-            _AdditionalSettings = frmadditionalsettings;
-            _GINMedia = frmGINMedia;
+            _DLHistory = frmdlhistory ?? frmIbrowser._DLHistory;
+            _MusicLib = frmMusicLib ?? frmIbrowser._MusicLib;
+            _AdditionalSettings = frmadditionalsettings ?? frmIbrowser._AdditionalSettings;
+            _GINMedia = frmGINMedia ?? frmIbrowser._GINMedia;
             InitializeComponent();
             SolroRex.Browser.IbrowserManager.CurrentBrowser = wb;
             
@@ -704,7 +704,6 @@ namespace SolroRex
             }
             catch (Exception)
             {
-                MainCM.Show(Cursor.Position.X, Cursor.Position.Y);
                 backTool.Enabled = _Ibrowser.TravelButton.ButtonControl.BackEnabled;
                 forwardTool.Enabled = _Ibrowser.TravelButton.ButtonControl.ForwardEnabled;
                 if (Properties.Settings.Default.TAP)

@@ -150,10 +150,15 @@ namespace Mono.WebKit
         {
             // Mono's Control.OnEnabledChanged calls Refresh, which WebBrowser turns into a reload, so
             // every modal dialog would reload every page; Internet Explorer reloads on request only.
+            // Refresh has dropped the control's document by now: it is shown again.
             foreach (StackFrame frame in new StackTrace().GetFrames())
             {
                 if (frame.GetMethod().Name == "OnEnabledChanged")
+                {
+                    if (document != null)
+                        ShowDocument(true);
                     return;
+                }
             }
             if (current >= 0)
                 Begin(history[current], null);
