@@ -137,24 +137,40 @@ namespace SolroRex.Tests
         }
 
         [Fact]
-        public void BlockedPopupShowsTheInfobarWhoseMenuOpensIt()
+        public void BlockedPopupShowsTheInfobarWhoseMenuAllowsTheSite()
         {
-            string popup = Ui.Titled("popup.html", "Popup");
-            string opener = Ui.Page("opener.html", "<html><head><title>Opener</title><script>window.open('popup.html')</script></head></html>");
+            Ui.Titled("popup.html", "Popup");
+            Ui.Page("opener.html", "<html><head><title>Opener</title><script>window.open('popup.html')</script></head></html>");
+            string popup = Ui.Server + "popup.html";
+            string opener = Ui.Server + "opener.html";
+            string site = Ui.Server.TrimEnd('/');
             main = Ui.StartBrowser();
             Ui.Go(main, opener);
             Ui.Until(() => Tab.infobar.Visible);
             Assert.Equal(1, main.tc.TabPages.Count);
 
-            Ui.Call(Tab, "alwaysAllowPopupsFromThisSiteTool_Click", null, EventArgs.Empty);
+            Ui.Get<ToolStripMenuItem>(Tab, "alwaysAllowPopupsFromThisSiteTool").PerformClick();
             Ui.Loaded(popup);
             Assert.Equal(2, main.tc.TabPages.Count);
-            Assert.True(Settings.Default.UnblockedSites.Contains(popup));
+            Assert.Contains(site, main._AdditionalSettings.lbsites.Items.Cast<string>());
 
-            Settings.Default.PopupBlocker = false;
+            // The first site that matches counts, not the last one listed.
+            Settings.Default.UnblockedSites.Add("other.example");
             main.cburl.Text = opener;
             Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
             Ui.Until(() => main.tc.TabPages.Count == 3);
+            Ui.Loaded(popup);
+            main.Close();
+
+            main = Ui.StartBrowser(fresh: false);
+            Ui.Menu(main, "Tools", "Popup Blocker And Additional Settings");
+            Assert.Contains(site, main._AdditionalSettings.lbsites.Items.Cast<string>());
+
+            Settings.Default.UnblockedSites.Clear();
+            Settings.Default.PopupBlocker = false;
+            main.cburl.Text = opener;
+            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Until(() => main.tc.TabPages.Count == 2);
             Ui.Loaded(popup);
         }
 
@@ -203,6 +219,8 @@ namespace SolroRex.Tests
             main.Close();
             Settings.Default.Reload();
             Assert.True(Settings.Default.URLHistory.Contains(url));
+            Assert.Equal("Never", Settings.Default.ZalsaTroHistoryDayClearing);
+            Assert.Equal("http://www.google.com/", Settings.Default.HomePage1);
 
             main = Ui.StartBrowser(fresh: false);
             Assert.Contains(url, main.cburl.Items.Cast<string>());

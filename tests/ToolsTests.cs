@@ -237,7 +237,7 @@ namespace SolroRex.Tests
             }
             string page = Ui.Server + "images.html";
             Ui.Titled("images.html", "Images", "<img src='picture.png'>");
-            Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop").Close();
+            Registry.CurrentUser.DeleteSubKeyTree(@"Control Panel\Desktop", false);
             main = Ui.StartBrowser();
             Ui.Go(main, page);
             Ui.Menu(main, "Tools", "Images Of Current Page");

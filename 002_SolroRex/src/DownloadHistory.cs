@@ -198,7 +198,6 @@ namespace SolroRex
                         WCs.Add(client);
                         Uri link = new Uri(txtmanurl.Text);
                         Properties.Settings.Default.DLActive = true;
-                        client.DownloadFileAsync(link, tbsavelocation.Text + result);
                         DH.Items.Add(txtmanurl.Text);
                         txtmanurl.Text = "";
 
@@ -260,6 +259,7 @@ namespace SolroRex
                                 }
                             }
                         };
+                        client.DownloadFileAsync(link, tbsavelocation.Text + result);
 
                     }
                     catch (Exception er)
@@ -293,7 +293,6 @@ namespace SolroRex
                             WCs.Add(client);
                             Uri link = new Uri(selecteddownload);
                             Properties.Settings.Default.DLActive = true;
-                            client.DownloadFileAsync(link, tbsavelocation.Text + result);
 
                             client.DownloadProgressChanged += delegate(object state, DownloadProgressChangedEventArgs dlpargs)
                             {
@@ -353,6 +352,7 @@ namespace SolroRex
                                     }
                                 }
                             };
+                            client.DownloadFileAsync(link, tbsavelocation.Text + result);
 
                         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -110,6 +111,11 @@ namespace SolroRex
             _MusicLib.Close();
             Settings.Default.GINMediaDispose = true;
             _GINMedia.Close();
+            // Mono writes a setting still at its default as an empty value: each is given its own value.
+            foreach (SettingsProperty property in Settings.Default.Properties)
+            {
+                Settings.Default[property.Name] = Settings.Default[property.Name];
+            }
             Settings.Default.Save();
         }
 

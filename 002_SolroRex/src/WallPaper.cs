@@ -57,7 +57,7 @@ namespace SolroRex
 
             // The registry values must be written before the SystemParametersInfo call so that
             // Windows applies the new style together with the new image.
-            RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", true);
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop");
 
             if (style == Style.Stretched)
             {

@@ -417,6 +417,7 @@ namespace SolroRex
                 {
                     Properties.Settings.Default.TAP = true;
                     temporarilyAllowPopupsTool.Checked = true;
+                    break;
                 }
                 else
                 {
@@ -1003,8 +1004,11 @@ namespace SolroRex
             temporarilyAllowPopupsTool.Checked = true;
             InfobarCM.Close();
             frminvbrowser _frmNewTab = new frminvbrowser(_Ibrowser, _DLHistory, _AdditionalSettings, _MusicLib, _GINMedia);
+            string site = wb.Url.GetLeftPart(UriPartial.Authority);
             SolroRex.Browser.IbrowserManager.AddTab(_Ibrowser.tc, _frmNewTab, popURL);
-            Properties.Settings.Default.UnblockedSites.Add(popURL);
+            Properties.Settings.Default.UnblockedSites.Add(site);
+            _AdditionalSettings.lbsites.Items.Add(site);
+            _AdditionalSettings.lbsites.Enabled = true;
         }
 
         private void btnNext_Click(object sender, EventArgs e)
