@@ -133,6 +133,7 @@ namespace SolroRex.Tests
             Ui.Call(tuner, "lvresults_DoubleClick", results, EventArgs.Empty);
             Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, main.mediaplayer.playState);
             Assert.Equal(results.Items[1].Text, main.mediaplayer.currentMedia.name);
+            Assert.StartsWith(results.Items[1].Text + " - 00:0", main.lbcurrentsongplaying.Text);
 
             main.tc.SelectedTab = main.tc.TabPages[0];
             Assert.False(Settings.Default.MTFocus);

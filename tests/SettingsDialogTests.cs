@@ -98,10 +98,10 @@ namespace SolroRex.Tests
         }
 
         [Fact]
-        public void SorterOrdersTheNumberColumnByValueAndOthersByText()
+        public void SorterOrdersTheSizeColumnByBytesAndOthersByText()
         {
-            ListViewItem ten = new ListViewItem(new[] { "b", "x", "10" });
-            ListViewItem nine = new ListViewItem(new[] { "a", "y", "9" });
+            ListViewItem ten = new ListViewItem(new[] { "b", "x", "1.5 KB" });
+            ListViewItem nine = new ListViewItem(new[] { "a", "y", "900 Bytes" });
             Sorter sorter = new Sorter();
             sorter.column = 2;
             Assert.Equal(1, sorter.Compare(ten, nine));

@@ -47,6 +47,16 @@ namespace SolroRex.Tests
             Assert.Equal(new[] { "payload.bin", "100%", "48.83 KB" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(i => i.Text));
             Assert.Equal(payload, File.ReadAllBytes(target + "payload.bin"));
 
+            // The size column sorts by the size its text stands for; a second click reverses it.
+            File.WriteAllBytes(Path.Combine(Ui.Folder, "small.bin"), new byte[1000]);
+            Ui.Get<TextBox>(downloads, "txtmanurl").Text = Ui.Server + "small.bin";
+            Ui.Get<Button>(downloads, "btndownload").PerformClick();
+            Ui.Until(() => list.Items.Count == 2 && list.Items.Cast<ListViewItem>().All(i => i.SubItems[3].Text == "Yes"));
+            Ui.Call(downloads, "lvdownloads_ColumnClick", list, new ColumnClickEventArgs(2));
+            Assert.Equal(new[] { "small.bin", "payload.bin" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Ui.Call(downloads, "lvdownloads_ColumnClick", list, new ColumnClickEventArgs(2));
+            Assert.Equal(new[] { "payload.bin", "small.bin" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+
             Ui.WhileModal(delegate
             {
                 DLSettingsDialog dialog = Ui.Open<DLSettingsDialog>();
@@ -60,7 +70,7 @@ namespace SolroRex.Tests
             Button clear = Ui.Get<Button>(downloads, "btncanceldls");
             Assert.Equal("Clear Selected Download(s)", clear.Text);
             clear.PerformClick();
-            Assert.Empty(list.Items);
+            Assert.Single(list.Items);
 
             main.Close();
             main = Ui.StartBrowser(fresh: false);
@@ -203,6 +213,11 @@ namespace SolroRex.Tests
             Ui.Get<Button>(check, "btncheckspell").PerformClick();
             Assert.Equal("Spell checking completed! There was a total of 2 errors.", Ui.Get<Label>(check, "lbwords").Text);
             Assert.Contains("This", Ui.Get<ListBox>(check, "lbsuggestions").Items.Cast<string>());
+
+            // Punctuation around a word and an empty piece between two spaces are no errors.
+            Ui.Get<RichTextBox>(check, "txtwords").Text = "This is,  a test.";
+            Ui.Get<Button>(check, "btncheckspell").PerformClick();
+            Assert.Equal("Spell checking completed! There was a total of 0 errors.", Ui.Get<Label>(check, "lbwords").Text);
             check.Close();
         }
 

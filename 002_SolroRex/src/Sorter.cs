@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Windows.Forms;
 
@@ -18,8 +19,8 @@ namespace SolroRex
             
             if (column == 2)//Then we will sort by the item number
             {
-                int xItemNumber = int.Parse(lX.SubItems[column].Text);
-                int yItemNumber = int.Parse(lY.SubItems[column].Text);
+                decimal xItemNumber = Size(lX.SubItems[column].Text);
+                decimal yItemNumber = Size(lY.SubItems[column].Text);
                 if(bAscending)
                 {
                     if (xItemNumber < yItemNumber)
@@ -51,6 +52,13 @@ namespace SolroRex
                 else
                     return -string.Compare(lhs, rhs);
             }
+        }
+
+        // The number of bytes that a size written by DownloadHistory.FormatBytes, such as "390.74 KB", stands for.
+        private static decimal Size(string text)
+        {
+            string[] parts = text.Split(' ');
+            return decimal.Parse(parts[0]) * (decimal)Math.Pow(1024, Array.IndexOf(new[] { "Bytes", "KB", "MB", "GB" }, parts[1]));
         }
     }
 }

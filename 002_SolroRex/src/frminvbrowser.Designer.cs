@@ -1350,6 +1350,7 @@ namespace SolroRex
                 {
                     WMPLib.WindowsMediaPlayerClass player = new WMPLib.WindowsMediaPlayerClass();
                     WMPLib.IWMPMedia media = player.newMedia(_Ibrowser.mediaplayer.currentMedia.sourceURL);
+                    Properties.Settings.Default.CurrentSong = media.name;
                     foreach (TreeNode node in _MusicLib.tvplaylist.Nodes)
                     {
                         string strnode = node.Text.ToLower();

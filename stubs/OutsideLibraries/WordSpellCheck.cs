@@ -19,14 +19,31 @@ namespace Word
             }
         }
 
+        // Word checks a word without the punctuation around it, and an empty one as spelt right.
         public bool CheckSpelling(string word)
         {
-            return dictionary.Check(word);
+            word = Bare(word);
+            return word.Length == 0 || dictionary.Check(word);
         }
 
         public IEnumerable<string> GetSpellingSuggestions(string word)
         {
-            return dictionary.Suggest(word);
+            return dictionary.Suggest(Bare(word));
+        }
+
+        static string Bare(string word)
+        {
+            int start = 0;
+            int end = word.Length;
+            while (start < end && !char.IsLetterOrDigit(word[start]))
+            {
+                start++;
+            }
+            while (end > start && !char.IsLetterOrDigit(word[end - 1]))
+            {
+                end--;
+            }
+            return word.Substring(start, end - start);
         }
     }
 }
