@@ -156,8 +156,7 @@ namespace SolroRex.Tests
 
             // The first site that matches counts, not the last one listed.
             Settings.Default.UnblockedSites.Add("other.example");
-            main.cburl.Text = opener;
-            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Enter(main, opener);
             Ui.Until(() => main.tc.TabPages.Count == 3);
             Ui.Loaded(popup);
             main.Close();
@@ -168,8 +167,7 @@ namespace SolroRex.Tests
 
             Settings.Default.UnblockedSites.Clear();
             Settings.Default.PopupBlocker = false;
-            main.cburl.Text = opener;
-            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Enter(main, opener);
             Ui.Until(() => main.tc.TabPages.Count == 2);
             Ui.Loaded(popup);
         }
@@ -181,8 +179,7 @@ namespace SolroRex.Tests
             string zip = Ui.Server + "archive.zip";
             main = Ui.StartBrowser();
             Ui.Go(main, page);
-            main.cburl.Text = zip;
-            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Enter(main, zip);
             DownloadHistory downloads = Ui.Get<DownloadHistory>(main, "_DLHistory");
             Ui.Until(() => downloads.DH.Items.Contains(zip));
             Assert.True(downloads.Visible);

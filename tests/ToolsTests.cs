@@ -197,8 +197,7 @@ namespace SolroRex.Tests
 
             // The dial's tab has the main window's tools.
             string zip = Ui.Server + "dialed.zip";
-            main.cburl.Text = zip;
-            Ui.Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
+            Ui.Enter(main, zip);
             Ui.Until(() => main._DLHistory.DH.Items.Contains(zip));
             Ui.PageMenu((frminvbrowser)main.tc.SelectedForm);
         }

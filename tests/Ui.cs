@@ -94,9 +94,17 @@ namespace SolroRex.Tests
         /// </summary>
         public static void Go(Ibrowser main, string url)
         {
+            Enter(main, url);
+            Loaded(url);
+        }
+
+        /// <summary>
+        /// Types the address in the address box and presses Enter.
+        /// </summary>
+        public static void Enter(Ibrowser main, string url)
+        {
             main.cburl.Text = url;
             Call(main, "cburl_KeyDown", main.cburl, new KeyEventArgs(Keys.Enter));
-            Loaded(url);
         }
 
         public static void Loaded(string url)
