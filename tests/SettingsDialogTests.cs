@@ -24,9 +24,15 @@ namespace SolroRex.Tests
             Assert.True(Settings.Default.RestartWindows);
             Assert.False(Settings.Default.ShutdownWindows);
 
+            // Opened and closed again, it shows and keeps the restart.
             dialog = new DLSettingsDialog();
             dialog.Show();
-            Assert.Equal("Shutdown Windows", Ui.Get<ComboBox>(dialog, "cbshutdowntype").SelectedItem);
+            Assert.Equal("Restart Windows", Ui.Get<ComboBox>(dialog, "cbshutdowntype").SelectedItem);
+            dialog.Close();
+            Assert.True(Settings.Default.RestartWindows);
+
+            dialog = new DLSettingsDialog();
+            dialog.Show();
             Ui.Get<CheckBox>(dialog, "chkautoshutdown").Checked = false;
             dialog.Close();
             Assert.False(Settings.Default.AutoShutdownFeature);
@@ -85,15 +91,17 @@ namespace SolroRex.Tests
             Directory.CreateDirectory(folder);
             using (ZipOutputStream output = new ZipOutputStream(File.Create(zip)))
             {
-                foreach (string name in new[] { "inside.txt", "../outside.txt" })
+                foreach (string name in new[] { "inside.txt", "../outside.txt", "folder/", "sub/nested.txt" })
                 {
                     output.PutNextEntry(new ZipEntry(name));
-                    byte[] data = System.Text.Encoding.ASCII.GetBytes("content of " + name);
+                    byte[] data = System.Text.Encoding.ASCII.GetBytes(name.EndsWith("/") ? "" : "content of " + name);
                     output.Write(data, 0, data.Length);
                 }
             }
             ZipHelp.UnZip(zip, folder, 4);
             Assert.Equal("content of inside.txt", File.ReadAllText(folder + "inside.txt"));
+            Assert.True(Directory.Exists(folder + "folder"));
+            Assert.Equal("content of sub/nested.txt", File.ReadAllText(folder + "sub/nested.txt"));
             Assert.False(File.Exists(Path.Combine(Ui.Folder, "unzip", "outside.txt")));
         }
 

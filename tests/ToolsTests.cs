@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SolroRex.Browser;
@@ -47,15 +52,37 @@ namespace SolroRex.Tests
             Assert.Equal(new[] { "payload.bin", "100%", "48.83 KB" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(i => i.Text));
             Assert.Equal(payload, File.ReadAllBytes(target + "payload.bin"));
 
-            // The size column sorts by the size its text stands for; a second click reverses it.
+            // A download that fails, from the address box or again from the history, is not complete.
+            string missing = Ui.Server + "missing.bin";
+            int failed = 0;
+            Ui.Get<TextBox>(downloads, "txtmanurl").Text = missing;
+            Ui.Get<Button>(downloads, "btndownload").PerformClick();
+            Ui.Get<List<WebClient>>(downloads, "WCs").Last().DownloadFileCompleted += delegate { failed++; };
+            downloads.DH.ClearSelected();
+            downloads.DH.SelectedItem = missing;
+            Ui.Get<Button>(downloads, "btndownload").PerformClick();
+            Ui.Get<List<WebClient>>(downloads, "WCs").Last().DownloadFileCompleted += delegate { failed++; };
+            Ui.Until(() => failed == 2);
+            Assert.Equal(new[] { "No", "No" }, list.Items.Cast<ListViewItem>().Where(i => i.Text == "missing.bin").Select(i => i.SubItems[3].Text));
+
+            // The history's menu opens with nothing selected, its Copy URL disabled.
+            downloads.DH.ClearSelected();
+            ContextMenuStrip historyMenu = downloads.DH.ContextMenuStrip;
+            historyMenu.Show(downloads.DH, new Point(5, 5));
+            Ui.Until(() => historyMenu.Visible);
+            Assert.False(Ui.Get<ToolStripMenuItem>(downloads, "copyURLTool").Enabled);
+            historyMenu.Close();
+
+            // The size column sorts by the size its text stands for, one not yet known as none; a
+            // second click reverses it.
             File.WriteAllBytes(Path.Combine(Ui.Folder, "small.bin"), new byte[1000]);
             Ui.Get<TextBox>(downloads, "txtmanurl").Text = Ui.Server + "small.bin";
             Ui.Get<Button>(downloads, "btndownload").PerformClick();
-            Ui.Until(() => list.Items.Count == 2 && list.Items.Cast<ListViewItem>().All(i => i.SubItems[3].Text == "Yes"));
+            Ui.Until(() => list.Items.Count == 4 && list.Items[3].SubItems[3].Text == "Yes");
             Ui.Call(downloads, "lvdownloads_ColumnClick", list, new ColumnClickEventArgs(2));
-            Assert.Equal(new[] { "small.bin", "payload.bin" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "missing.bin", "missing.bin", "small.bin", "payload.bin" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
             Ui.Call(downloads, "lvdownloads_ColumnClick", list, new ColumnClickEventArgs(2));
-            Assert.Equal(new[] { "payload.bin", "small.bin" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "payload.bin", "small.bin", "missing.bin", "missing.bin" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
 
             Ui.WhileModal(delegate
             {
@@ -70,7 +97,26 @@ namespace SolroRex.Tests
             Button clear = Ui.Get<Button>(downloads, "btncanceldls");
             Assert.Equal("Clear Selected Download(s)", clear.Text);
             clear.PerformClick();
-            Assert.Single(list.Items);
+            Assert.Equal(3, list.Items.Count);
+
+            // Cancelling a download deletes its own file, though the save folder has changed since.
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            string other = Path.Combine(Ui.Folder, "other") + "/";
+            Directory.CreateDirectory(other);
+            File.WriteAllText(other + "slow.bin", "kept");
+            Ui.Get<TextBox>(downloads, "txtmanurl").Text = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/slow.bin";
+            Ui.Get<Button>(downloads, "btndownload").PerformClick();
+            Ui.Get<TextBox>(downloads, "tbsavelocation").Text = other;
+            foreach (ListViewItem item in list.Items)
+            {
+                item.Selected = item.Text == "slow.bin";
+            }
+            Ui.Call(downloads, "lvdownloads_Click", list, EventArgs.Empty);
+            Assert.Equal("Cancel Selected Download(s)", clear.Text);
+            clear.PerformClick();
+            Assert.Equal("kept", File.ReadAllText(other + "slow.bin"));
+            silent.Stop();
 
             main.Close();
             main = Ui.StartBrowser(fresh: false);
@@ -84,7 +130,13 @@ namespace SolroRex.Tests
             main = Ui.StartBrowser();
             Ui.Menu(main, "Tools", "Popup Blocker And Additional Settings");
             AdditionalSettings settings = Ui.Get<AdditionalSettings>(main, "_AdditionalSettings");
-            Ui.Get<TextBox>(settings, "txtsite").Text = "sites.example";
+            // A click in the box clears the hint, not a typed site.
+            TextBox site = Ui.Get<TextBox>(settings, "txtsite");
+            Ui.Call(settings, "txtsite_Click", site, EventArgs.Empty);
+            Assert.Equal("", site.Text);
+            site.Text = "sites.example";
+            Ui.Call(settings, "txtsite_Click", site, EventArgs.Empty);
+            Assert.Equal("sites.example", site.Text);
             Ui.Get<Button>(settings, "btnaddurl").PerformClick();
             Ui.Get<RadioButton>(settings, "radiodisabled").Checked = true;
             Ui.Get<CheckBox>(settings, "chkmusic").Checked = false;
@@ -106,26 +158,35 @@ namespace SolroRex.Tests
             string visited = Ui.Server + "visited.html";
             Ui.Titled("visited.html", "Visited");
             string other = Ui.Server + "other.html";
-            main = Ui.StartBrowser(settings => settings.URLHistory = new StringCollection { visited, other });
+            string secure = "https://secure.example/";
+            main = Ui.StartBrowser(settings => settings.URLHistory = new StringCollection { visited, other, secure });
             Ui.Menu(main, "Tools", "History Viewer");
             HistoryViewer viewer = Ui.Open<HistoryViewer>();
             TreeView list = Ui.Get<TreeView>(viewer, "tvlist");
             ComboBox filter = Ui.Get<ComboBox>(viewer, "cbfilterlist");
             Ui.Until(() => filter.Items.Contains("None"));
-            Assert.Equal(new[] { visited, other, "about:blank" }, list.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { visited, other, secure, "about:blank" }, list.Nodes.Cast<TreeNode>().Select(n => n.Text));
             filter.SelectedItem = "URLS";
-            Assert.Equal(3, list.Nodes.Count);
+            Assert.Equal(4, list.Nodes.Count);
             filter.SelectedItem = "None";
 
             list.SelectedNode = list.Nodes[1];
             Ui.Call(viewer, "btnhistitem_Click", null, EventArgs.Empty);
             Assert.False(Settings.Default.URLHistory.Contains(other));
             Assert.DoesNotContain(other, main.cburl.Items.Cast<string>());
+            // A secure address goes the same way; with nothing selected, the button does nothing.
+            list.SelectedNode = list.Nodes[1];
+            Ui.Call(viewer, "btnhistitem_Click", null, EventArgs.Empty);
+            Assert.False(Settings.Default.URLHistory.Contains(secure));
+            list.SelectedNode = null;
+            Ui.Call(viewer, "btnhistitem_Click", null, EventArgs.Empty);
 
             Ui.Call(viewer, "tvlist_NodeMouseDoubleClick", list, new TreeNodeMouseClickEventArgs(list.Nodes[0], MouseButtons.Left, 2, 0, 0));
             Ui.Loaded(visited);
             Assert.Equal(2, main.tc.TabPages.Count);
 
+            // Clearing takes the URLS filter away while the list shows it.
+            filter.SelectedItem = "URLS";
             Ui.DismissMessageBox();
             Ui.Get<Button>(viewer, "btnclearhist").PerformClick();
             Assert.Empty(list.Nodes);
@@ -162,7 +223,7 @@ namespace SolroRex.Tests
             SpeedDial dial = (SpeedDial)main.tc.SelectedForm;
             Assert.Equal("Speed Dial  - SolroRex", main.Text);
 
-            Ui.WhileModal(delegate
+            Func<bool> setDial = delegate
             {
                 SpeedDialDialog dialog = Ui.Open<SpeedDialDialog>();
                 if (dialog == null)
@@ -180,7 +241,8 @@ namespace SolroRex.Tests
                     ok.PerformClick();
                 }
                 return ok.Enabled;
-            });
+            };
+            Ui.WhileModal(setDial);
             dial.speedDialfrm1.addDialTool.PerformClick();
             Assert.Equal("Dial Page", Settings.Default.SD1Title);
             Assert.Equal(page, Settings.Default.SD1URL);
@@ -191,8 +253,13 @@ namespace SolroRex.Tests
             SpeedDial again = (SpeedDial)main.tc.SelectedForm;
             Ui.Until(() => again.speedDialfrm1.lbtitle.Text == "Dial Page");
             Assert.Equal("Website Title", again.speedDialfrm2.lbtitle.Text);
-            Ui.Call(again, "pb1_MouseClick", again.speedDialfrm1.pb, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            // Set once more, the dial opens one tab a click.
+            Ui.WhileModal(setDial);
+            again.speedDialfrm1.addDialTool.PerformClick();
+            int tabs = main.tc.TabPages.Count;
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(again.speedDialfrm1.pb, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             Ui.Loaded(page);
+            Assert.Equal(tabs + 1, main.tc.TabPages.Count);
             Assert.Equal("Dial Page - SolroRex", main.Text);
 
             // The dial's tab has the main window's tools.
@@ -213,8 +280,8 @@ namespace SolroRex.Tests
             Assert.Equal("Spell checking completed! There was a total of 2 errors.", Ui.Get<Label>(check, "lbwords").Text);
             Assert.Contains("This", Ui.Get<ListBox>(check, "lbsuggestions").Items.Cast<string>());
 
-            // Punctuation around a word and an empty piece between two spaces are no errors.
-            Ui.Get<RichTextBox>(check, "txtwords").Text = "This is,  a test.";
+            // Punctuation around a word, a line break and an empty piece between two spaces are no errors.
+            Ui.Get<RichTextBox>(check, "txtwords").Text = "This is,\na  test.";
             Ui.Get<Button>(check, "btncheckspell").PerformClick();
             Assert.Equal("Spell checking completed! There was a total of 0 errors.", Ui.Get<Label>(check, "lbwords").Text);
             check.Close();
@@ -232,6 +299,18 @@ namespace SolroRex.Tests
             ListBox list = Ui.Get<ListBox>(links, "lblinks");
             string zip = new Uri(new Uri(page), "files/setup.zip").AbsoluteUri;
             Assert.Equal(new[] { linked, zip }, list.Items.Cast<string>());
+
+            // A click previews a page in the hidden browser, but a file address it does not load.
+            List<string> previewed = new List<string>();
+            Ui.Get<WebBrowser>(links, "wb").Navigating += (sender, e) => previewed.Add(e.Url.AbsoluteUri);
+            list.SelectedIndex = 1;
+            Ui.Call(links, "lblinks_Click", list, EventArgs.Empty);
+            Stopwatch pause = Stopwatch.StartNew();
+            Ui.Until(() => pause.ElapsedMilliseconds > 300);
+            Assert.Empty(previewed);
+            list.SelectedIndex = 0;
+            Ui.Call(links, "lblinks_Click", list, EventArgs.Empty);
+            Ui.Until(() => previewed.Contains(linked));
 
             list.SelectedIndex = 1;
             Ui.Call(links, "lblinks_DoubleClick", list, EventArgs.Empty);
@@ -288,9 +367,36 @@ namespace SolroRex.Tests
 
             Ui.Menu(main, "Tools", "Common Addons");
             Assert.True(Settings.Default.CommonDialogOpened);
+            // An installer that cannot be fetched is not started: the error is shown.
+            CommonAddons addons = Ui.Open<CommonAddons>();
+            int shown = Ui.MessageBoxesClosed;
+            Ui.DismissMessageBox();
+            Ui.Get<Button>(addons, "btnadobeflashdownload").PerformClick();
+            Ui.Until(() => Ui.MessageBoxesClosed > shown);
             Settings.Default.FirstRun = false;
-            Ui.Open<CommonAddons>().Close();
+            addons.Close();
             Assert.False(Settings.Default.CommonDialogOpened);
+        }
+
+        [Fact]
+        public void ScrollerDrawsRightAlignedItemsInsideItsMarginsAndTakesAnyMargin()
+        {
+            ctlScrollAbout scroller = new ctlScrollAbout();
+            scroller.Size = new Size(200, 100);
+            Bitmap red = new Bitmap(10, 10);
+            using (Graphics graphics = Graphics.FromImage(red))
+            {
+                graphics.Clear(Color.Red);
+            }
+            scroller.AddDisplayBitmap(red, HorizontalAlignment.Right);
+            scroller.AddDisplayText("W", "Tahoma", 10, FontStyle.Bold, Brushes.White, HorizontalAlignment.Right);
+            Bitmap drawn = Ui.Get<Bitmap>(scroller, "m_TempDrawing");
+            Assert.Equal(140, drawn.Width);
+            Assert.Equal(Color.Red.ToArgb(), drawn.GetPixel(139, 4).ToArgb());
+            Assert.Contains(Enumerable.Range(120, 20), x => Enumerable.Range(20, 40).Any(y => drawn.GetPixel(x, y).B > 128));
+
+            scroller.XMargin = 500;
+            Assert.Equal(1, Ui.Get<Bitmap>(scroller, "m_TempDrawing").Width);
         }
     }
 }

@@ -142,6 +142,11 @@ namespace SolroRex.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// How many message boxes DismissMessageBox has closed.
+        /// </summary>
+        public static int MessageBoxesClosed;
+
         public static void DismissMessageBox()
         {
             WhileModal(delegate
@@ -151,6 +156,7 @@ namespace SolroRex.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         form.Close();
+                        MessageBoxesClosed++;
                         return true;
                     }
                 }

@@ -61,7 +61,7 @@ namespace SolroRex.Browser
 
             try
             {
-                if (!strURL.ToLower().StartsWith("http://"))
+                if (!strURL.ToLower().StartsWith("http://") && !strURL.ToLower().StartsWith("https://"))
                 {
                     strURL = "http://" + strURL;
                 }
@@ -134,13 +134,13 @@ namespace SolroRex.Browser
 
             try
             {
-                if (!strURL.ToLower().StartsWith("http://"))
+                if (!strURL.ToLower().StartsWith("http://") && !strURL.ToLower().StartsWith("https://"))
                 {
                     strURL = "http://" + strURL;
                 }
                 WebRequest wr = WebRequest.Create(strURL);
-                HttpWebResponse wp = (HttpWebResponse) wr.GetResponse();
-                Stream stream = wp.GetResponseStream();
+                using HttpWebResponse wp = (HttpWebResponse) wr.GetResponse();
+                using Stream stream = wp.GetResponseStream();
 
                 Image img = Image.FromStream(stream);
 
@@ -168,7 +168,7 @@ namespace SolroRex.Browser
 
             try
             {
-                if (!strURL.ToLower().StartsWith("http://"))
+                if (!strURL.ToLower().StartsWith("http://") && !strURL.ToLower().StartsWith("https://"))
                 {
                     strURL = "http://" + strURL;
                 }

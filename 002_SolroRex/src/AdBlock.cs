@@ -3,13 +3,15 @@
  * configured pattern. BlockAds checks the src of images, embeds, scripts and frames, the href of
  * link and anchor elements, the class of DIVs and the VALUE of Src or Movie PARAMs inside OBJECTs,
  * all against AdBlockURLS; BlockMovieAds checks only DIV classes, against AdBlockMovieURLS. Every
- * match is detached from its parent through Remove. Each element is handled in its own try block,
+ * match is detached from its parent through Remove; each collection is copied before the walk, as
+ * a removal shifts the live one. Each element is handled in its own try block,
  * so an error is printed to debug output and the walk goes on, and the message loop is pumped
  * after each element.
  */
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using mshtml;
 using System.Windows.Forms;
 
@@ -28,7 +30,7 @@ namespace SolroRex
             string src = null;
 
             //IMG
-            foreach (mshtml.IHTMLImgElement img in htmlDoc.images)
+            foreach (mshtml.IHTMLImgElement img in htmlDoc.images.Cast<object>().ToList())
             {
                 try
                 {
@@ -57,7 +59,7 @@ namespace SolroRex
             }
 
             //EMBED
-            foreach (mshtml.IHTMLEmbedElement embed in htmlDoc.embeds)
+            foreach (mshtml.IHTMLEmbedElement embed in htmlDoc.embeds.Cast<object>().ToList())
             {
                 //Atempt to remove the relevant link
                 try
@@ -80,7 +82,7 @@ namespace SolroRex
             }
 
             // Script Tag
-            foreach (mshtml.IHTMLScriptElement script in htmlDoc.scripts)
+            foreach (mshtml.IHTMLScriptElement script in htmlDoc.scripts.Cast<object>().ToList())
             {
                 //Atempt to remove the relevant link
                 try
@@ -105,7 +107,7 @@ namespace SolroRex
 
             // The links collection can hold more than one element kind, so each entry is tested
             // for the link or anchor interface; any other kind is left in place.
-            foreach (IHTMLElement lnk in htmlDoc.links)
+            foreach (IHTMLElement lnk in htmlDoc.links.Cast<object>().ToList())
             {
                 try
                 {
@@ -153,7 +155,7 @@ namespace SolroRex
 
 
             // DIV TAG
-            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("DIV"))
+            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("DIV").Cast<object>().ToList())
             {
                 try
                 {
@@ -178,11 +180,11 @@ namespace SolroRex
             }
 
             // OBJECT TAG
-            foreach (mshtml.IHTMLElement2 div in htmlDoc.getElementsByTagName("OBJECT"))
+            foreach (mshtml.IHTMLElement2 div in htmlDoc.getElementsByTagName("OBJECT").Cast<object>().ToList())
             {
                 // Only PARAM children are examined; a match removes that PARAM while its OBJECT
                 // and sibling PARAMs stay in the page.
-                foreach (mshtml.IHTMLElement4 param in div.getElementsByTagName("PARAM"))
+                foreach (mshtml.IHTMLElement4 param in div.getElementsByTagName("PARAM").Cast<object>().ToList())
                 {
                     try
                     {
@@ -213,7 +215,7 @@ namespace SolroRex
             }
 
             // IFrame TAG
-            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("IFRAME"))
+            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("IFRAME").Cast<object>().ToList())
             {
                 try
                 {
@@ -237,7 +239,7 @@ namespace SolroRex
 
 
             // FRAME TAG
-            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("FRAME"))
+            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("FRAME").Cast<object>().ToList())
             {
                 try
                 {
@@ -245,7 +247,7 @@ namespace SolroRex
 
                     foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.Contains(bc))
+                        if (src.ToLower().Contains(bc))
                         {
                             Remove(div as mshtml.IHTMLDOMNode);
                         }
@@ -270,7 +272,7 @@ namespace SolroRex
             string src = null;
 
             //DIV
-            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("DIV"))
+            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("DIV").Cast<object>().ToList())
             {
                 try
                 {

@@ -212,7 +212,10 @@ namespace SolroRex
 
         private void txtsite_Click(object sender, EventArgs e)
         {
-            txtsite.Text = "";
+            if (txtsite.Text == "Enter a site allowed to bypass popup blocker...")
+            {
+                txtsite.Text = "";
+            }
         }
 
         private void btnaddurl_Click(object sender, EventArgs e)

@@ -54,7 +54,7 @@ namespace SolroRex
                 btnadobeflashdownload.Enabled = false;
                 System.Net.WebClient client = new System.Net.WebClient();
                 WCs.Add(client);
-                Uri uri = new Uri("http://www.addons-site.example/install_flash_player_10_active_x.exe");
+                Uri uri = new Uri("https://www.addons-site.example/install_flash_player_10_active_x.exe");
                 client.DownloadFileAsync(uri, System.Environment.GetFolderPath
                     (System.Environment.SpecialFolder.ApplicationData) +
                     "\\AdobeFlashInstaller.exe");
@@ -64,6 +64,15 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
+                    if (wcdlcomplete.Cancelled)
+                    {
+                        return;
+                    }
+                    if (wcdlcomplete.Error != null)
+                    {
+                        MessageBox.Show(wcdlcomplete.Error.Message);
+                        return;
+                    }
                     AdobeFlash.Exited += new EventHandler(AdobeFlash_Exited);
                     AdobeFlash.StartInfo.UseShellExecute = true;
                     AdobeFlash.StartInfo.FileName = System.Environment.GetFolderPath
@@ -172,7 +181,7 @@ namespace SolroRex
                 btnadobereaderdownload.Enabled = false;
                 System.Net.WebClient client = new System.Net.WebClient();
                 WCs.Add(client);
-                Uri uri = new Uri("http://ardownload.adobe.com/pub/adobe/reader/win/9.x/9.1/enu/AdbeRdr910_en_US.exe");
+                Uri uri = new Uri("https://ardownload.adobe.com/pub/adobe/reader/win/9.x/9.1/enu/AdbeRdr910_en_US.exe");
                 client.DownloadFileAsync(uri, System.Environment.GetFolderPath
                     (System.Environment.SpecialFolder.ApplicationData) +
                     "\\AdbeRdr910_en_US.exe");
@@ -182,6 +191,15 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
+                    if (wcdlcomplete.Cancelled)
+                    {
+                        return;
+                    }
+                    if (wcdlcomplete.Error != null)
+                    {
+                        MessageBox.Show(wcdlcomplete.Error.Message);
+                        return;
+                    }
                     AdobeReader.Exited += new EventHandler(AdobeReader_Exited);
                     AdobeReader.StartInfo.UseShellExecute = true;
                     AdobeReader.StartInfo.FileName = System.Environment.GetFolderPath
@@ -221,7 +239,7 @@ namespace SolroRex
                 btnjavadownload.Enabled = false;
                 System.Net.WebClient client = new System.Net.WebClient();
                 WCs.Add(client);
-                Uri uri = new Uri("http://download.softpedia.com/dl/3be1e3bdae624c631ade751c5dd969fd/4b108939/" +
+                Uri uri = new Uri("https://download.softpedia.com/dl/3be1e3bdae624c631ade751c5dd969fd/4b108939/" +
                     "100071050/software/programming/jre-6u17-windows-i586.exe");
                 client.DownloadFileAsync(uri, System.Environment.GetFolderPath
                     (System.Environment.SpecialFolder.ApplicationData) +
@@ -232,6 +250,15 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
+                    if (wcdlcomplete.Cancelled)
+                    {
+                        return;
+                    }
+                    if (wcdlcomplete.Error != null)
+                    {
+                        MessageBox.Show(wcdlcomplete.Error.Message);
+                        return;
+                    }
                     Java.Exited += new EventHandler(Java_Exited);
                     Java.StartInfo.UseShellExecute = true;
                     Java.StartInfo.FileName = System.Environment.GetFolderPath
@@ -275,7 +302,7 @@ namespace SolroRex
                 btnsilverlightdownload.Enabled = false;
                 System.Net.WebClient client = new System.Net.WebClient();
                 WCs.Add(client);
-                Uri uri = new Uri("http://download.softpedia.com/dl/c153c35e666e9890af6b642913099c32/4a6bbf7d/" +
+                Uri uri = new Uri("https://download.softpedia.com/dl/c153c35e666e9890af6b642913099c32/4a6bbf7d/" +
                     "100095368/software/tweak/Silverlight.3.0.exe");
                 client.DownloadFileAsync(uri, System.Environment.GetFolderPath
                     (System.Environment.SpecialFolder.ApplicationData) +
@@ -286,6 +313,15 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
+                    if (wcdlcomplete.Cancelled)
+                    {
+                        return;
+                    }
+                    if (wcdlcomplete.Error != null)
+                    {
+                        MessageBox.Show(wcdlcomplete.Error.Message);
+                        return;
+                    }
                     Silverlight.Exited += new EventHandler(Silverlight_Exited);
                     Silverlight.StartInfo.UseShellExecute = true;
                     Silverlight.StartInfo.FileName = System.Environment.GetFolderPath

@@ -17,14 +17,15 @@ namespace SolroRex
 
         /// <summary>
         /// Setting Checked to true raises CheckedChanged, which enables the list and selects its
-        /// first item. The false branch causes no change from the default, so the list stays
-        /// disabled as the designer set it.
+        /// first item; the stored choice is then selected. The false branch causes no change from
+        /// the default, so the list stays disabled as the designer set it.
         /// </summary>
         private void DLSettingsDialog_Load(object sender, EventArgs e)
         {
             if (SolroRex.Properties.Settings.Default.AutoShutdownFeature == true)
             {
                 chkautoshutdown.Checked = true;
+                cbshutdowntype.SelectedIndex = SolroRex.Properties.Settings.Default.RestartWindows ? 1 : 0;
             }
             else
             {
@@ -76,8 +77,7 @@ namespace SolroRex
             if (chkautoshutdown.Checked == true)
             {
                 cbshutdowntype.Enabled = true;
-                // Resets to "Shutdown Windows" on every check, including the one made in Load, so
-                // a stored restart choice is not shown when the dialog reopens.
+                // Resets to "Shutdown Windows" on every check; Load then selects the stored choice.
                 cbshutdowntype.SelectedIndex = 0; 
             }
             else

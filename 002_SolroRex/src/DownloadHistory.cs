@@ -178,6 +178,10 @@ namespace SolroRex
                 {
                     try
                     {
+                        if (txtmanurl.Text.StartsWith("www."))
+                        {
+                            txtmanurl.Text = "http://" + txtmanurl.Text;
+                        }
                         string filename = txtmanurl.Text.Substring(txtmanurl.Text.LastIndexOf("/") + 1);
                         string result = filename.Replace("%20", " ");
 
@@ -209,8 +213,11 @@ namespace SolroRex
 
                         client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs dlcargs)
                         {
-                            clientitemprogress.Text = "100%";
-                            clientitemdlcomplete.Text = "Yes";
+                            if (!dlcargs.Cancelled && dlcargs.Error == null)
+                            {
+                                clientitemprogress.Text = "100%";
+                                clientitemdlcomplete.Text = "Yes";
+                            }
                             if (clientitem.Selected)
                             {
                                 if (clientitemprogress.Text == "100%")
@@ -232,7 +239,7 @@ namespace SolroRex
                                     break;
                                 }
                             }
-                            if (wbclientbusy != true)
+                            if (wbclientbusy != true && !dlcargs.Cancelled)
                             {
                                 if (Properties.Settings.Default.AutoShutdownFeature)
                                 {
@@ -302,8 +309,11 @@ namespace SolroRex
 
                             client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs dlcargs)
                             {
-                                clientitemprogress.Text = "100%";
-                                clientitemdlcomplete.Text = "Yes";
+                                if (!dlcargs.Cancelled && dlcargs.Error == null)
+                                {
+                                    clientitemprogress.Text = "100%";
+                                    clientitemdlcomplete.Text = "Yes";
+                                }
                                 if (clientitem.Selected)
                                 {
                                     if (clientitemprogress.Text == "100%")
@@ -325,7 +335,7 @@ namespace SolroRex
                                         break;
                                     }
                                 }
-                                if (wbclientbusy != true)
+                                if (wbclientbusy != true && !dlcargs.Cancelled)
                                 {
                                     if (Properties.Settings.Default.AutoShutdownFeature)
                                     {
@@ -398,7 +408,7 @@ namespace SolroRex
                 }
                 catch (Exception er)
                 {
-
+                    MessageBox.Show(er.Message);
                 }
             }
         }
@@ -429,9 +439,9 @@ namespace SolroRex
                     {
                         int dlindex = LVSs.IndexOf(dlitem.SubItems[1]);
                         WCs[dlindex].CancelAsync();
-                        if (File.Exists(tbsavelocation.Text + dlitem.Text))
+                        if (File.Exists(dlitem.Tag.ToString()))
                         {
-                            File.Delete(tbsavelocation.Text + dlitem.Text);
+                            File.Delete(dlitem.Tag.ToString());
                         }
                         dlitem.Remove();
 
@@ -525,7 +535,7 @@ namespace SolroRex
 
         private void DLCM_Opening(object sender, CancelEventArgs e)
         {
-            if (DH.SelectedItem.ToString() != "")
+            if (DH.SelectedItem != null && DH.SelectedItem.ToString() != "")
             {
                 copyURLTool.Enabled = true;
             }

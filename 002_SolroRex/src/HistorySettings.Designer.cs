@@ -15,13 +15,14 @@ namespace SolroRex
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HistorySettings));
             this.tvurls = new System.Windows.Forms.TreeView();
-            this.HistoryCM = new System.Windows.Forms.ContextMenuStrip();
+            this.HistoryCM = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.removeSelectedURLTool = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.removeAllTool = new System.Windows.Forms.ToolStripMenuItem();
-            this.imageList = new System.Windows.Forms.ImageList();
+            this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();

@@ -54,10 +54,11 @@ namespace SolroRex
             {   
                 TreeNode tn = new TreeNode();
                 tn.Text = x;
+                tn.Name = x;
                 tn.Tag = x;
                 tn.ImageKey = "0";
                 tn.SelectedImageKey = "0";
-                if (!tvurls.Nodes.Contains(tn))
+                if (!tvurls.Nodes.ContainsKey(x))
                 {
                     tvurls.BeginUpdate();
                     tvurls.Nodes.Add(tn);

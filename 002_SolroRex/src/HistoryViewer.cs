@@ -60,6 +60,7 @@ namespace SolroRex
             {
                 imageList.Images.Add(file, ico.ToBitmap());
             }
+            ico.Dispose();
 
             //Extract cookie name
             cookiename = Path.GetFileNameWithoutExtension(file.Substring(file.LastIndexOf("/") + 1));
@@ -114,6 +115,7 @@ namespace SolroRex
             {
                 imageList.Images.Add(file, ico.ToBitmap());
             }
+            ico.Dispose();
 
             //Extract temp file name
             tempfilesname = Path.GetFileNameWithoutExtension(file.Substring(file.LastIndexOf("/") + 1));
@@ -190,7 +192,11 @@ namespace SolroRex
 
         private void btnhistitem_Click(object sender, EventArgs e)
         {
-            if (tvlist.SelectedNode.Text.StartsWith("http://"))
+            if (tvlist.SelectedNode == null)
+            {
+                return;
+            }
+            if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
             {
                 if (UrlList.Contains(tvlist.SelectedNode))
                 {
@@ -303,7 +309,10 @@ namespace SolroRex
                 tvlist.Focus();
                 BGTempWorker.RunWorkerAsync();
             }
-            catch (Exception){}
+            catch (Exception)
+            {
+                BGTempWorker.RunWorkerAsync();
+            }
         }
 
         private void tvlist_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -373,7 +382,7 @@ namespace SolroRex
             {
                 if (e.Node.Text != "")
                 {
-                    if (e.Node.Text.StartsWith("http://"))
+                    if (e.Node.Text.StartsWith("http://") || e.Node.Text.StartsWith("https://"))
                     {
                         frminvbrowser frmibrowser = new frminvbrowser(_main, null, null, null, null);
                         IbrowserManager.AddTab(_main.tc, frmibrowser, e.Node.Text);
@@ -413,11 +422,12 @@ namespace SolroRex
                 tnode = new TreeNode();
 
                 tnode.Text = url;
+                tnode.Name = url;
                 tnode.Tag = url;
                 tnode.ImageKey = "0";
                 tnode.SelectedImageKey = "0";
 
-                if (!tvlist.Nodes.Contains(tnode))
+                if (!tvlist.Nodes.ContainsKey(url))
                 {
                     tvlist.BeginUpdate();
                     tvlist.Nodes.Add(tnode);
@@ -457,6 +467,10 @@ namespace SolroRex
         private void cbfilterlist_SelectedIndexChanged(object sender, EventArgs e)
         {
             TreeNode node;
+            if (cbfilterlist.SelectedItem == null)
+            {
+                return;
+            }
             if (cbfilterlist.SelectedItem.ToString() == "Cookies")
             {
                 tvlist.Nodes.Clear();
@@ -509,7 +523,7 @@ namespace SolroRex
 
         private void deleteSelectedItemTool_Click(object sender, EventArgs e)
         {
-            if (tvlist.SelectedNode.Text.StartsWith("http://"))
+            if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
             {
                 if (UrlList.Contains(tvlist.SelectedNode))
                 {
@@ -666,7 +680,7 @@ namespace SolroRex
             {
                 if (tvlist.SelectedNode.Text != "")
                 {
-                    if (tvlist.SelectedNode.Text.StartsWith("http://"))
+                    if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
                     {
                         frminvbrowser frmibrowser = new frminvbrowser(_main, null, null, null, null);
                         IbrowserManager.AddTab(_main.tc, frmibrowser, tvlist.SelectedNode.Text);
@@ -689,7 +703,7 @@ namespace SolroRex
             {
                 if (tvlist.SelectedNode.Text != "")
                 {
-                    if (tvlist.SelectedNode.Text.StartsWith("http://"))
+                    if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
                     {
                         
                     }

@@ -74,11 +74,11 @@ namespace SolroRex
         }
 
         /// <summary>
-        /// Starts empty, so choosing Custom before any custom text has been cached shows two empty
-        /// boxes.
+        /// Starts with the stored custom addresses, so choosing Custom before any custom text has
+        /// been cached shows them.
         /// </summary>
-        private string homepage1 = "";
-        private string homepage2 = "";
+        private string homepage1 = SolroRex.Properties.Settings.Default.HomePage1;
+        private string homepage2 = SolroRex.Properties.Settings.Default.HomePage2;
         /// <summary>
         /// True only while the boxes show custom addresses, so that "about:blank" or a last-visited
         /// address is never cached as a custom page.

@@ -100,11 +100,13 @@ namespace SolroRex
 
                 if (SolroRex.Properties.Settings.Default.UseDLM)
                 {
+                    bool isFile = false;
                     //Check if url is File
                     foreach (string type in SolroRex.Properties.Settings.Default.DLTypes)
                     {
                         if (url.EndsWith(type))
                         {
+                            isFile = true;
                             ////Is not on DLHistory?
                             if (!_DLHistory.DH.Items.Contains(url))
                             {
@@ -123,10 +125,10 @@ namespace SolroRex
                             }
                             break;
                         }
-                        else
-                        {
-                            wb.Navigate(lblinks.SelectedItem.ToString());
-                        }
+                    }
+                    if (!isFile)
+                    {
+                        wb.Navigate(lblinks.SelectedItem.ToString());
                     }
                 }
                 else
@@ -146,6 +148,7 @@ namespace SolroRex
             // The hidden browser takes the current tab's size first, so the preview keeps the
             // page's proportions; the PictureBox stretches it to fit the pane.
             System.Drawing.Bitmap b = GenerateScreenshot(SolroRex.Browser.IbrowserManager.CurrentBrowser.Width, SolroRex.Browser.IbrowserManager.CurrentBrowser.Height);
+            wbscreenshot.Image?.Dispose();
             wbscreenshot.Image = b;
         }
 

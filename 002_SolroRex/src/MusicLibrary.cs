@@ -31,6 +31,7 @@ namespace SolroRex
             Graphics gBrush = Graphics.FromImage(imgBar);
 
             gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
+            gBrush.Dispose();
 
             Toolbar.BackgroundImage = imgBar;
             gbrush.Dispose();
@@ -46,6 +47,7 @@ namespace SolroRex
             Graphics gBrush = Graphics.FromImage(imgSc);
 
             gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
+            gBrush.Dispose();
 
             SC.BackgroundImage = imgSc;
             gbrush.Dispose();
@@ -61,6 +63,7 @@ namespace SolroRex
             Graphics gBrush = Graphics.FromImage(imgBar);
 
             gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
+            gBrush.Dispose();
             Toolbar.BackgroundImage = imgBar;
             gbrush.Dispose();
         }
@@ -75,6 +78,7 @@ namespace SolroRex
             Graphics gBrush = Graphics.FromImage(imgSc);
 
             gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
+            gBrush.Dispose();
 
             SC.BackgroundImage = imgSc;
             gbrush.Dispose();
@@ -90,6 +94,7 @@ namespace SolroRex
             Graphics gBrush = Graphics.FromImage(imgBar);
 
             gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
+            gBrush.Dispose();
             Toolbar.BackgroundImage = imgBar;
             gbrush.Dispose();
         }
@@ -104,6 +109,7 @@ namespace SolroRex
             Graphics gBrush = Graphics.FromImage(imgSc);
 
             gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
+            gBrush.Dispose();
 
             SC.BackgroundImage = imgSc;
             gbrush.Dispose();
@@ -150,21 +156,21 @@ namespace SolroRex
             string Songname = tn.Text;
             string truesongname = "";
 
-            if (Songname.EndsWith(".mp3"))
+            if (Songname.ToLower().EndsWith(".mp3"))
             {
-                truesongname = Songname.Replace(".mp3", "");
+                truesongname = Songname.Remove(Songname.Length - 4);
                 tn.Text = truesongname;
                 tn.Tag = song;
             }
-            else if(Songname.EndsWith(".wav"))
+            else if(Songname.ToLower().EndsWith(".wav"))
             {
-                truesongname = Songname.Replace(".wav", "");
+                truesongname = Songname.Remove(Songname.Length - 4);
                 tn.Text = truesongname;
                 tn.Tag = song;
             }
-            else if(Songname.EndsWith(".wma"))
+            else if(Songname.ToLower().EndsWith(".wma"))
             {
-                truesongname = Songname.Replace(".wma", "");
+                truesongname = Songname.Remove(Songname.Length - 4);
                 tn.Text = truesongname;
                 tn.Tag = song;
             }
@@ -172,7 +178,7 @@ namespace SolroRex
 
             try
             {
-                if (song.EndsWith(".mp3"))
+                if (song.ToLower().EndsWith(".mp3"))
                 {
                     if (!tvsongs.Nodes.Contains(tn))
                     {
@@ -181,7 +187,7 @@ namespace SolroRex
                         tvsongs.Nodes.Add(tn);
                     }
                 }
-                else if (song.EndsWith(".wma"))
+                else if (song.ToLower().EndsWith(".wma"))
                 {
                     if (!tvsongs.Nodes.Contains(tn))
                     {
@@ -190,7 +196,7 @@ namespace SolroRex
                         tvsongs.Nodes.Add(tn);
                     }
                 }
-                else if (song.EndsWith(".wav"))
+                else if (song.ToLower().EndsWith(".wav"))
                 {
                     if (!tvsongs.Nodes.Contains(tn))
                     {

@@ -54,9 +54,14 @@ namespace SolroRex
             }
         }
 
-        // The number of bytes that a size written by DownloadHistory.FormatBytes, such as "390.74 KB", stands for.
+        // The number of bytes that a size written by DownloadHistory.FormatBytes, such as "390.74 KB", stands for;
+        // none while a download's size is not known yet.
         private static decimal Size(string text)
         {
+            if (text == "")
+            {
+                return 0;
+            }
             string[] parts = text.Split(' ');
             return decimal.Parse(parts[0]) * (decimal)Math.Pow(1024, Array.IndexOf(new[] { "Bytes", "KB", "MB", "GB" }, parts[1]));
         }

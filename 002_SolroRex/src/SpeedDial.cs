@@ -247,10 +247,11 @@ namespace SolroRex
         return;
       this.speedDialfrm1.lbtitle.Text = Settings.Default.SD1Title;
       Bitmap bitmap = this.GenerateScreenshotWB1(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm1.pb.Image?.Dispose();
       this.speedDialfrm1.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb1_MouseClick(object sender, MouseEventArgs e)
+    internal void pb1_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD1URL);
     }
@@ -261,10 +262,11 @@ namespace SolroRex
         return;
       this.speedDialfrm2.lbtitle.Text = Settings.Default.SD2Title;
       Bitmap bitmap = this.GenerateScreenshotWB2(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm2.pb.Image?.Dispose();
       this.speedDialfrm2.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb2_MouseClick(object sender, MouseEventArgs e)
+    internal void pb2_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD2URL);
     }
@@ -275,10 +277,11 @@ namespace SolroRex
         return;
       this.speedDialfrm3.lbtitle.Text = Settings.Default.SD3Title;
       Bitmap bitmap = this.GenerateScreenshotWB3(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm3.pb.Image?.Dispose();
       this.speedDialfrm3.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb3_MouseClick(object sender, MouseEventArgs e)
+    internal void pb3_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD3URL);
     }
@@ -289,10 +292,11 @@ namespace SolroRex
         return;
       this.speedDialfrm4.lbtitle.Text = Settings.Default.SD4Title;
       Bitmap bitmap = this.GenerateScreenshotWB4(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm4.pb.Image?.Dispose();
       this.speedDialfrm4.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb4_MouseClick(object sender, MouseEventArgs e)
+    internal void pb4_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD4URL);
     }
@@ -303,10 +307,11 @@ namespace SolroRex
         return;
       this.speedDialfrm5.lbtitle.Text = Settings.Default.SD5Title;
       Bitmap bitmap = this.GenerateScreenshotWB5(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm5.pb.Image?.Dispose();
       this.speedDialfrm5.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb5_MouseClick(object sender, MouseEventArgs e)
+    internal void pb5_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD5URL);
     }
@@ -317,10 +322,11 @@ namespace SolroRex
         return;
       this.speedDialfrm6.lbtitle.Text = Settings.Default.SD6Title;
       Bitmap bitmap = this.GenerateScreenshotWB6(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm6.pb.Image?.Dispose();
       this.speedDialfrm6.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb6_MouseClick(object sender, MouseEventArgs e)
+    internal void pb6_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD6URL);
     }
@@ -331,10 +337,11 @@ namespace SolroRex
         return;
       this.speedDialfrm7.lbtitle.Text = Settings.Default.SD7Title;
       Bitmap bitmap = this.GenerateScreenshotWB7(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm7.pb.Image?.Dispose();
       this.speedDialfrm7.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb7_MouseClick(object sender, MouseEventArgs e)
+    internal void pb7_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD7URL);
     }
@@ -345,10 +352,11 @@ namespace SolroRex
         return;
       this.speedDialfrm8.lbtitle.Text = Settings.Default.SD8Title;
       Bitmap bitmap = this.GenerateScreenshotWB8(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm8.pb.Image?.Dispose();
       this.speedDialfrm8.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb8_MouseClick(object sender, MouseEventArgs e)
+    internal void pb8_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD8URL);
     }
@@ -359,10 +367,11 @@ namespace SolroRex
         return;
       this.speedDialfrm9.lbtitle.Text = Settings.Default.SD9Title;
       Bitmap bitmap = this.GenerateScreenshotWB9(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      this.speedDialfrm9.pb.Image?.Dispose();
       this.speedDialfrm9.pb.Image = (System.Drawing.Image)bitmap;
     }
 
-    private void pb9_MouseClick(object sender, MouseEventArgs e)
+    internal void pb9_MouseClick(object sender, MouseEventArgs e)
     {
       IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD9URL);
     }
@@ -370,55 +379,82 @@ namespace SolroRex
     private void addDialTool1_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD1Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool2_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD2Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool3_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD3Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool4_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD4Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool5_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD5Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool6_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD6Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool7_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD7Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool8_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD8Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void addDialTool9_Click(object sender, EventArgs e)
     {
       Properties.Settings.Default.SD9Check = true;
-      int num = (int) new SpeedDialDialog(this, this._ibrowser).ShowDialog();
+      using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
+      {
+        int num = (int) dialog.ShowDialog();
+      }
     }
 
     private void SpeedDial_FormClosing(object sender, FormClosingEventArgs e)

@@ -5,7 +5,7 @@
  * wins and the rest are ignored. Typing or picking an address starts navigation. Navigated then
  * fills the title, and DocumentCompleted enables OK and draws the preview. OK sets the save flag
  * before closing so that FormClosing stores the title and address and wires the tile's click;
- * Cancel clears the tile and its stored values instead.
+ * Cancel clears the tile, its click and its stored values instead.
  */
 using System;
 using System.Drawing;
@@ -26,8 +26,8 @@ namespace SolroRex
         /// </summary>
         SpeedDial frmSpeedDial;
         /// <summary>
-        /// Captured by the click handlers wired in FormClosing, so it is still used to open tabs
-        /// long after this dialog has closed.
+        /// The browser the dialog was opened for; the tile's click, wired in FormClosing, opens
+        /// its tabs through frmSpeedDial.
         /// </summary>
         Ibrowser _Ibrowser;
         /// <summary>
@@ -145,6 +145,7 @@ namespace SolroRex
                 // control.
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm1.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm1.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm1.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm1.pb.Cursor = Cursors.Hand;
             }
@@ -153,6 +154,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm2.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm2.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm2.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm2.pb.Cursor = Cursors.Hand;
             }
@@ -161,6 +163,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm3.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm3.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm3.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm3.pb.Cursor = Cursors.Hand;
             }
@@ -169,6 +172,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm4.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm4.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm4.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm4.pb.Cursor = Cursors.Hand;
             }
@@ -177,6 +181,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm5.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm5.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm5.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm5.pb.Cursor = Cursors.Hand;
             }
@@ -185,6 +190,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm6.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm6.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm6.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm6.pb.Cursor = Cursors.Hand;
             }
@@ -193,6 +199,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm7.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm7.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm7.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm7.pb.Cursor = Cursors.Hand;
             }
@@ -201,6 +208,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm8.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm8.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm8.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm8.pb.Cursor = Cursors.Hand;
             }
@@ -209,6 +217,7 @@ namespace SolroRex
                 Bitmap bitmappic;
                 bitmappic = GenerateScreenshot(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
                 frmSpeedDial.speedDialfrm9.lbtitle.Text = tbtitle.Text;
+                frmSpeedDial.speedDialfrm9.pb.Image?.Dispose();
                 frmSpeedDial.speedDialfrm9.pb.Image = bitmappic;
                 frmSpeedDial.speedDialfrm9.pb.Cursor = Cursors.Hand;
             }
@@ -232,15 +241,10 @@ namespace SolroRex
                     // is made at this point.
                     Settings.Default.SD1URL = cblocation.Text;
                     // The handler reads SD1URL when the tile is clicked, not when it is attached,
-                    // so a click opens whatever address is stored for slot 1 at that moment.
-                    frmSpeedDial.speedDialfrm1.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        // The new browser form is given the owning browser and nulls for its other
-                        // arguments. AddTab then receives that browser's tab control, the new form
-                        // and the stored address.
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD1URL);
-                    };
+                    // so a click opens whatever address is stored for slot 1 at that moment. It is
+                    // taken off first, as the tile may carry it already: one click opens one tab.
+                    frmSpeedDial.speedDialfrm1.pb.MouseClick -= frmSpeedDial.pb1_MouseClick;
+                    frmSpeedDial.speedDialfrm1.pb.MouseClick += frmSpeedDial.pb1_MouseClick;
                     // Clearing the flag means a later dialog will not choose this slot again
                     // unless something sets the flag anew.
                     Settings.Default.SD1Check = false;
@@ -250,11 +254,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm2.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD2Title = tbtitle.Text;
                     Settings.Default.SD2URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm2.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD2URL);
-                    };
+                    frmSpeedDial.speedDialfrm2.pb.MouseClick -= frmSpeedDial.pb2_MouseClick;
+                    frmSpeedDial.speedDialfrm2.pb.MouseClick += frmSpeedDial.pb2_MouseClick;
                     Settings.Default.SD2Check = false;
                 }
                 else if (Settings.Default.SD3Check)
@@ -262,11 +263,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm3.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD3Title = tbtitle.Text;
                     Settings.Default.SD3URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm3.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD3URL);
-                    };
+                    frmSpeedDial.speedDialfrm3.pb.MouseClick -= frmSpeedDial.pb3_MouseClick;
+                    frmSpeedDial.speedDialfrm3.pb.MouseClick += frmSpeedDial.pb3_MouseClick;
                     Settings.Default.SD3Check = false;
                 }
                 else if (Settings.Default.SD4Check)
@@ -274,11 +272,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm4.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD4Title = tbtitle.Text;
                     Settings.Default.SD4URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm4.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD4URL);
-                    };
+                    frmSpeedDial.speedDialfrm4.pb.MouseClick -= frmSpeedDial.pb4_MouseClick;
+                    frmSpeedDial.speedDialfrm4.pb.MouseClick += frmSpeedDial.pb4_MouseClick;
                     Settings.Default.SD4Check = false;
                 }
                 else if (Settings.Default.SD5Check)
@@ -286,11 +281,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm5.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD5Title = tbtitle.Text;
                     Settings.Default.SD5URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm5.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD5URL);
-                    };
+                    frmSpeedDial.speedDialfrm5.pb.MouseClick -= frmSpeedDial.pb5_MouseClick;
+                    frmSpeedDial.speedDialfrm5.pb.MouseClick += frmSpeedDial.pb5_MouseClick;
                     Settings.Default.SD5Check = false;
                 }
                 else if (Settings.Default.SD6Check)
@@ -298,11 +290,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm6.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD6Title = tbtitle.Text;
                     Settings.Default.SD6URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm6.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD6URL);
-                    };
+                    frmSpeedDial.speedDialfrm6.pb.MouseClick -= frmSpeedDial.pb6_MouseClick;
+                    frmSpeedDial.speedDialfrm6.pb.MouseClick += frmSpeedDial.pb6_MouseClick;
                     Settings.Default.SD6Check = false;
                 }
                 else if (Settings.Default.SD7Check)
@@ -310,11 +299,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm7.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD7Title = tbtitle.Text;
                     Settings.Default.SD7URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm7.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD7URL);
-                    };
+                    frmSpeedDial.speedDialfrm7.pb.MouseClick -= frmSpeedDial.pb7_MouseClick;
+                    frmSpeedDial.speedDialfrm7.pb.MouseClick += frmSpeedDial.pb7_MouseClick;
                     Settings.Default.SD7Check = false;
                 }
                 else if (Settings.Default.SD8Check)
@@ -322,11 +308,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm8.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD8Title = tbtitle.Text;
                     Settings.Default.SD8URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm8.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD8URL);
-                    };
+                    frmSpeedDial.speedDialfrm8.pb.MouseClick -= frmSpeedDial.pb8_MouseClick;
+                    frmSpeedDial.speedDialfrm8.pb.MouseClick += frmSpeedDial.pb8_MouseClick;
                     Settings.Default.SD8Check = false;
                 }
                 else if (Settings.Default.SD9Check)
@@ -334,11 +317,8 @@ namespace SolroRex
                     frmSpeedDial.speedDialfrm9.lbtitle.Text = tbtitle.Text;
                     Settings.Default.SD9Title = tbtitle.Text;
                     Settings.Default.SD9URL = cblocation.Text;
-                    frmSpeedDial.speedDialfrm9.pb.MouseClick += delegate(object state, MouseEventArgs meargs)
-                    {
-                        frminvbrowser newbrowser = new frminvbrowser(_Ibrowser, null, null, null, null);
-                        IbrowserManager.AddTab(_Ibrowser.tc, newbrowser, Settings.Default.SD9URL);
-                    };
+                    frmSpeedDial.speedDialfrm9.pb.MouseClick -= frmSpeedDial.pb9_MouseClick;
+                    frmSpeedDial.speedDialfrm9.pb.MouseClick += frmSpeedDial.pb9_MouseClick;
                     Settings.Default.SD9Check = false;
                 }
             }
@@ -373,8 +353,8 @@ namespace SolroRex
 
         /// <summary>
         /// Returns the chosen tile to the placeholder label text that the title box starts with,
-        /// and removes its image and hand cursor. It also blanks the stored title and address for
-        /// that slot.
+        /// and removes its image, hand cursor and click. It also blanks the stored title and
+        /// address for that slot.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -385,6 +365,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm1.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm1.pb.Image = null;
                 frmSpeedDial.speedDialfrm1.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm1.pb.MouseClick -= frmSpeedDial.pb1_MouseClick;
                 Settings.Default.SD1Title = "";
                 Settings.Default.SD1URL = "";
             }
@@ -393,6 +374,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm2.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm2.pb.Image = null;
                 frmSpeedDial.speedDialfrm2.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm2.pb.MouseClick -= frmSpeedDial.pb2_MouseClick;
                 Settings.Default.SD2Title = "";
                 Settings.Default.SD2URL = "";
             }
@@ -401,6 +383,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm3.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm3.pb.Image = null;
                 frmSpeedDial.speedDialfrm3.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm3.pb.MouseClick -= frmSpeedDial.pb3_MouseClick;
                 Settings.Default.SD3Title = "";
                 Settings.Default.SD3URL = "";
             }
@@ -409,6 +392,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm4.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm4.pb.Image = null;
                 frmSpeedDial.speedDialfrm4.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm4.pb.MouseClick -= frmSpeedDial.pb4_MouseClick;
                 Settings.Default.SD4Title = "";
                 Settings.Default.SD4URL = "";
             }
@@ -417,6 +401,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm5.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm5.pb.Image = null;
                 frmSpeedDial.speedDialfrm5.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm5.pb.MouseClick -= frmSpeedDial.pb5_MouseClick;
                 Settings.Default.SD5Title = "";
                 Settings.Default.SD5URL = "";
             }
@@ -425,6 +410,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm6.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm6.pb.Image = null;
                 frmSpeedDial.speedDialfrm6.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm6.pb.MouseClick -= frmSpeedDial.pb6_MouseClick;
                 Settings.Default.SD6Title = "";
                 Settings.Default.SD6URL = "";
             }
@@ -433,6 +419,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm7.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm7.pb.Image = null;
                 frmSpeedDial.speedDialfrm7.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm7.pb.MouseClick -= frmSpeedDial.pb7_MouseClick;
                 Settings.Default.SD7Title = "";
                 Settings.Default.SD7URL = "";
             }
@@ -441,6 +428,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm8.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm8.pb.Image = null;
                 frmSpeedDial.speedDialfrm8.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm8.pb.MouseClick -= frmSpeedDial.pb8_MouseClick;
                 Settings.Default.SD8Title = "";
                 Settings.Default.SD8URL = "";
             }
@@ -449,6 +437,7 @@ namespace SolroRex
                 frmSpeedDial.speedDialfrm9.lbtitle.Text = "Website Title";
                 frmSpeedDial.speedDialfrm9.pb.Image = null;
                 frmSpeedDial.speedDialfrm9.pb.Cursor = Cursors.Default;
+                frmSpeedDial.speedDialfrm9.pb.MouseClick -= frmSpeedDial.pb9_MouseClick;
                 Settings.Default.SD9Title = "";
                 Settings.Default.SD9URL = "";
             }

@@ -32,7 +32,7 @@ namespace SolroRex
             lbsuggestions.Items.Clear();
             lbwords.Text = "Please Wait...";
 
-            string[] words = txtwords.Text.Split(' ');
+            string[] words = txtwords.Text.Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             Word.SpellCheck words_chk = new Word.SpellCheck();
             foreach (string wrd in words)
             {

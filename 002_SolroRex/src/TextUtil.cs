@@ -27,7 +27,7 @@ namespace SolroRex
 
         internal static string GetFilename(string URL)
         {
-            string filename = URL.Substring(URL.LastIndexOf("/")+2, URL.Length - URL.LastIndexOf("/")-2);
+            string filename = URL.Substring(URL.LastIndexOf("/")+1, URL.Length - URL.LastIndexOf("/")-1);
             if (filename.IndexOf("&") != -1)
                 filename = JustBefore(filename, "&");
 

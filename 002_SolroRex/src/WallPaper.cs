@@ -49,15 +49,16 @@ namespace SolroRex
 
         public static void Set(Uri uri, Style style)
         {
-            System.IO.Stream s = new System.Net.WebClient().OpenRead(uri.ToString());
-            System.Drawing.Image img = System.Drawing.Image.FromStream(s);
+            using System.Net.WebClient client = new System.Net.WebClient();
+            using System.IO.Stream s = client.OpenRead(uri.ToString());
+            using System.Drawing.Image img = System.Drawing.Image.FromStream(s);
             // The fixed file name means each call overwrites the previous wallpaper file.
             String tempPath = Path.Combine(Path.GetTempPath(), "ZalsaTroWallpaper.bmp");
             img.Save(tempPath, System.Drawing.Imaging.ImageFormat.Bmp);
 
             // The registry values must be written before the SystemParametersInfo call so that
             // Windows applies the new style together with the new image.
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop");
+            using RegistryKey key = Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop");
 
             if (style == Style.Stretched)
             {

@@ -9,13 +9,18 @@ namespace SolroRex
     {
         public static void UnZip(string SrcFile, string DstDir, int BufferSize)
         {
-            FileStream fsIn = new FileStream(SrcFile, FileMode.Open, FileAccess.Read);
-            ZipInputStream zipSteam = new ZipInputStream(fsIn);
+            using FileStream fsIn = new FileStream(SrcFile, FileMode.Open, FileAccess.Read);
+            using ZipInputStream zipSteam = new ZipInputStream(fsIn);
             ZipEntry currentEntry;
             
             while ((currentEntry = zipSteam.GetNextEntry()) != null)
             {
                 if (!IsWithinDirectory(DstDir, DstDir + currentEntry.Name))
+                {
+                    continue;
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(DstDir + currentEntry.Name));
+                if (currentEntry.IsDirectory)
                 {
                     continue;
                 }
@@ -31,7 +36,7 @@ namespace SolroRex
                         File.Move(Application.StartupPath + @"\SolroRex.exe", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SolroRex.exe.bak");
                     }
                 }
-                FileStream fsOut = new FileStream(DstDir + currentEntry.Name, FileMode.Create, FileAccess.Write);
+                using FileStream fsOut = new FileStream(DstDir + currentEntry.Name, FileMode.Create, FileAccess.Write);
                 int count;
                 byte[] data = new byte[BufferSize];
                 while ((count = zipSteam.Read(data, 0, data.Length)) > 0)

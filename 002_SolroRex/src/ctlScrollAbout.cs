@@ -398,8 +398,8 @@ namespace SolroRex
                 m_TempDrawing.Dispose();  // Free previous bitmap if allocated
 
             //  Allocate a bitmap with a width = width of control - 2 * side margins
-            //  and a height = height of control - 2 * top/bottom margins.
-            m_TempDrawing = new Bitmap(this.Width - 2 * m_XMargin, this.Height - 2 * m_YMargin, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            //  and a height = height of control - 2 * top/bottom margins, at least one pixel each.
+            m_TempDrawing = new Bitmap(Math.Max(1, this.Width - 2 * m_XMargin), Math.Max(1, this.Height - 2 * m_YMargin), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             tmeScrolling.Enabled = ResumeTimer;
         }
 
@@ -420,8 +420,8 @@ namespace SolroRex
 
             if (_backgroundImage != null)
             {
-                float pY = this.Height / 2 - _backgroundImage.Height / 2;
-                hOffset = this.Width / 2 - _backgroundImage.Width / 2;
+                float pY = m_TempDrawing.Height / 2 - _backgroundImage.Height / 2;
+                hOffset = m_TempDrawing.Width / 2 - _backgroundImage.Width / 2;
                 G.DrawImage(_backgroundImage, hOffset, pY, _backgroundImage.Width, _backgroundImage.Height);
             }
             for (int i = 0; i < m_DisplayObject.Count; i++)
@@ -439,10 +439,10 @@ namespace SolroRex
                                     hOffset = 0f;
                                     break;
                                 case HorizontalAlignment.Center:
-                                    hOffset = this.Width / 2 - m_DisplayObject[i].Bitmap.Width / 2;
+                                    hOffset = m_TempDrawing.Width / 2 - m_DisplayObject[i].Bitmap.Width / 2;
                                     break;
                                 case HorizontalAlignment.Right:
-                                    hOffset = this.Width - m_DisplayObject[i].Bitmap.Width;
+                                    hOffset = m_TempDrawing.Width - m_DisplayObject[i].Bitmap.Width;
                                     break;
                             }
                             G.DrawImage(m_DisplayObject[i].Bitmap, hOffset, vOffset, m_DisplayObject[i].Bitmap.Width, m_DisplayObject[i].Bitmap.Height);
@@ -463,8 +463,9 @@ namespace SolroRex
                                     break;
                             }
                             rstr.Location = new Point(0, vOffset);
-                            rstr.Size = new Size(this.Width, m_DisplayObject[i].DisplayHeight);
+                            rstr.Size = new Size(m_TempDrawing.Width, m_DisplayObject[i].DisplayHeight);
                             G.DrawString(m_DisplayObject[i].Text, m_DisplayObject[i].DisplayFont, m_DisplayObject[i].TextColor, rstr, stringFormatting);
+                            stringFormatting.Dispose();
                         }
                     }
                     m_DisplayObject[i].DisplayYOffset = vOffset;
@@ -489,7 +490,10 @@ namespace SolroRex
 
         private void Draw_ScrollingBitMap()
         {
-            CreateGraphics().DrawImage(m_TempDrawing, m_XMargin, m_YMargin, m_TempDrawing.Width, m_TempDrawing.Height);
+            using (Graphics graphics = CreateGraphics())
+            {
+                graphics.DrawImage(m_TempDrawing, m_XMargin, m_YMargin, m_TempDrawing.Width, m_TempDrawing.Height);
+            }
         }
 
         private void ctlScrollAbout_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

@@ -109,6 +109,10 @@ namespace SolroRex
             }
             if (docnull)
             {
+                // A page may complete more than once on the same document: its handlers are taken
+                // off before they are put on.
+                wb.Document.MouseDown -= new HtmlElementEventHandler(Document_MouseDown);
+                wb.Document.ContextMenuShowing -= new HtmlElementEventHandler(Document_ContextMenuShowing);
                 wb.Document.MouseDown += new HtmlElementEventHandler(Document_MouseDown);
                 wb.Document.ContextMenuShowing += new HtmlElementEventHandler(Document_ContextMenuShowing);
                 docnull = false;
@@ -129,11 +133,6 @@ namespace SolroRex
                 Properties.Settings.Default.LastVisited = LastDomain;
             }
 
-            if (hist.Count == 6)
-            {
-                hist.Dequeue();
-            }
-
             if (e.Url == wb.Url)
             {
                 bool isUnique;
@@ -151,6 +150,10 @@ namespace SolroRex
                 }
                 if (isUnique)
                 {
+                    if (hist.Count == 6)
+                    {
+                        hist.Dequeue();
+                    }
                     hist.Enqueue(new Object[] { wb.DocumentTitle, e.Url});
                 }
             }
@@ -175,6 +178,8 @@ namespace SolroRex
         }
         void Wb_Navigated(object sender, WebBrowserNavigatedEventArgs e)
         {
+            // Each navigation brings a new document, which needs the document handlers again.
+            docnull = true;
             if (_Ibrowser.privateBrowsingTool.Checked)
             {
                 _Ibrowser.cburl.Items.Clear();
@@ -233,6 +238,11 @@ namespace SolroRex
                 {
                     imagelocation = oElement.GetAttribute("src");
                 }
+            }
+            else
+            {
+                _Ibrowser.lbelement.Text = string.Empty;
+                return;
             }
 
             if (Properties.Settings.Default.ShowTags)
@@ -324,7 +334,11 @@ namespace SolroRex
 
         void Document_ContextMenuShowing(object sender, HtmlElementEventArgs e)
         {
-            if (oElement.TagName == "IMG")
+            if (oElement == null)
+            {
+                wb.ContextMenuStrip = MainCM;
+            }
+            else if (oElement.TagName == "IMG")
             {
                 wb.ContextMenuStrip = ImageCM;
             }
@@ -1013,17 +1027,17 @@ namespace SolroRex
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            if (cbcase.Checked)
+            if (cbcase.Checked && cbwhole.Checked)
             {
-                FindNext(txtfind.Text, false, true);
+                FindNext(txtfind.Text, true, true);
             }
             else if (cbwhole.Checked)
             {
                 FindNext(txtfind.Text, true, false);
             }
-            else if (cbcase.Checked && cbwhole.Checked)
+            else if (cbcase.Checked)
             {
-                FindNext(txtfind.Text, true, true);
+                FindNext(txtfind.Text, false, true);
             }
             else
             {
@@ -1033,17 +1047,17 @@ namespace SolroRex
 
         private void btnprevious_Click(object sender, EventArgs e)
         {
-            if (cbcase.Checked)
+            if (cbcase.Checked && cbwhole.Checked)
             {
-                FindPrevious(txtfind.Text, false, true);
+                FindPrevious(txtfind.Text, true, true);
             }
             else if (cbwhole.Checked)
             {
                 FindPrevious(txtfind.Text, true, false);
             }
-            else if (cbcase.Checked && cbwhole.Checked)
+            else if (cbcase.Checked)
             {
-                FindPrevious(txtfind.Text, true, true);
+                FindPrevious(txtfind.Text, false, true);
             }
             else
             {
@@ -1055,17 +1069,17 @@ namespace SolroRex
         {
             if (txtfind.Text != "")
             {
-                if (cbcase.Checked)
+                if (cbcase.Checked && cbwhole.Checked)
                 {
-                    FindFirst(txtfind.Text, false, true);
+                    FindFirst(txtfind.Text, true, true);
                 }
                 else if (cbwhole.Checked)
                 {
                     FindFirst(txtfind.Text, true, false);
                 }
-                else if (cbcase.Checked && cbwhole.Checked)
+                else if (cbcase.Checked)
                 {
-                    FindFirst(txtfind.Text, true, true);
+                    FindFirst(txtfind.Text, false, true);
                 }
                 else
                 {
@@ -1088,17 +1102,17 @@ namespace SolroRex
             {
                 if (txtfind.Text != "")
                 {
-                    if (cbcase.Checked)
+                    if (cbcase.Checked && cbwhole.Checked)
                     {
-                        FindNext(txtfind.Text, false, true);
+                        FindNext(txtfind.Text, true, true);
                     }
                     else if (cbwhole.Checked)
                     {
                         FindNext(txtfind.Text, true, false);
                     }
-                    else if (cbcase.Checked && cbwhole.Checked)
+                    else if (cbcase.Checked)
                     {
-                        FindNext(txtfind.Text, true, true);
+                        FindNext(txtfind.Text, false, true);
                     }
                     else
                     {
@@ -1133,10 +1147,10 @@ namespace SolroRex
                 (IHTMLTxtRange)currentSelection.createRange();
 
             //Use an 'if' statement to determine which method we should use to pass to the client computer (match case? full words?)
-            if (matchcase == true)
+            if (matchcase == true && matchwholewords == true)
             {
                 //Use the find text method of the range
-                if (currentRange.findText(text, 1000000000, 4))
+                if (currentRange.findText(text, 1000000000, 6))
                 {
                     //select 
                     currentRange.select();
@@ -1153,10 +1167,10 @@ namespace SolroRex
                     return true;
                 }
             }
-            else if (matchcase == true && matchwholewords == true)
+            else if (matchcase == true)
             {
                 //Use the find text method of the range
-                if (currentRange.findText(text, 1000000000, 6))
+                if (currentRange.findText(text, 1000000000, 4))
                 {
                     //select 
                     currentRange.select();
@@ -1193,10 +1207,10 @@ namespace SolroRex
             currentRange.collapse(false);
 
             //Use an 'if' statement to determine which method we should use to pass to the client computer (match case? full words?)
-            if (matchcase == true)
+            if (matchcase == true && matchwholewords == true)
             {
                 //Use the find text method of the range
-                if (currentRange.findText(text, 1000000000, 4))
+                if (currentRange.findText(text, 1000000000, 6))
                 {
                     //select it
                     currentRange.select();
@@ -1213,10 +1227,10 @@ namespace SolroRex
                     return true;
                 }
             }
-            else if (matchcase == true && matchwholewords == true)
+            else if (matchcase == true)
             {
                 //Use the find text method of the range
-                if (currentRange.findText(text, 1000000000, 6))
+                if (currentRange.findText(text, 1000000000, 4))
                 {
                     //select 
                     currentRange.select();
@@ -1255,10 +1269,10 @@ namespace SolroRex
             currentRange.collapse(true);
 
             //Use an 'if' statement to determine which method we should use to pass to the client computer (match case? full words?)
-            if (matchcase == true)
+            if (matchcase == true && matchwholewords == true)
             {
                 //Use the find text method of the range
-                if (currentRange.findText(text, -1000000000, 4))
+                if (currentRange.findText(text, -1000000000, 6))
                 {
                     //select 
                     currentRange.select();
@@ -1275,10 +1289,10 @@ namespace SolroRex
                     return true;
                 }
             }
-            else if (matchcase == true && matchwholewords == true)
+            else if (matchcase == true)
             {
                 //Use the find text method of the range
-                if (currentRange.findText(text, -1000000000, 6))
+                if (currentRange.findText(text, -1000000000, 4))
                 {
                     //select 
                     currentRange.select();
