@@ -101,21 +101,21 @@ namespace SolroRex.Browser
             {
                 // With size 16, a 32x16 image gives a ratio of 2, so NewHeight is 8 and y is 4,
                 // centring it vertically. A 16x32 image gives 0.5, so NewWidth is 8 and x is 4.
-                float AspRatio = (float)img.Width / (float)img.Height;
+                float AspRatio = (float)img.Width / img.Height;
                 if (AspRatio > 1)
                 {
                     NewWidth = size;
-                    NewHeight = checked((int)System.Math.Round((double)Conversion.Fix(size / AspRatio)));
+                    NewHeight = checked((int)Math.Round(Conversion.Fix(size / AspRatio)));
 
                     x = 0;
-                    y = (int)System.Math.Round((double)(size - NewHeight) / 2);
+                    y = (int)Math.Round((double)(size - NewHeight) / 2);
                 }
                 else
                 {
-                    NewWidth = checked((int)System.Math.Round((double)Conversion.Fix(size * AspRatio)));
+                    NewWidth = checked((int)Math.Round(Conversion.Fix(size * AspRatio)));
                     NewHeight = size;
                     y = 0;
-                    x = (int)System.Math.Round((double)(size - NewWidth) / 2);
+                    x = (int)Math.Round((double)(size - NewWidth) / 2);
                 }
             }
 
@@ -125,7 +125,7 @@ namespace SolroRex.Browser
 
             // The new bitmap starts transparent, so the margins left by aspect-preserving scaling
             // stay clear in the icon.
-            return System.Drawing.Icon.FromHandle(bmp.GetHicon());
+            return Icon.FromHandle(bmp.GetHicon());
         }
 
         public static Icon GetFavIcon(String IconURL)
@@ -145,7 +145,7 @@ namespace SolroRex.Browser
                 Image img = Image.FromStream(stream);
 
                 Icon oIcon = MakeIcon(img, 16, true);
-                if (Information.IsNothing(oIcon))
+                if (oIcon == null)
                 {
                     return Properties.Resources.ZalsaTroicon;
                 }
