@@ -260,7 +260,7 @@ namespace SolroRex.Tests
             Assert.Contains("<p>body text</p>", source.Controls[0].Text);
             source.Close();
 
-            Ui.Call(Tab, "currentURLToBlockedSitesTool_Click", null, EventArgs.Empty);
+            Ui.Call(Tab, "currentURLToUnblockedSitesTool_Click", null, EventArgs.Empty);
             Ui.Loaded(url);
             Assert.True(Settings.Default.UnblockedSites.Contains(url));
 

@@ -28,7 +28,7 @@ namespace SolroRex
         private System.Windows.Forms.ToolStripMenuItem pagePropertiesTool;
         private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem currentURLToFavoritesTool;
-        private System.Windows.Forms.ToolStripMenuItem currentURLToBlockedSitesTool;
+        private System.Windows.Forms.ToolStripMenuItem currentURLToUnblockedSitesTool;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripMenuItem popupBlockerToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
@@ -103,7 +103,7 @@ namespace SolroRex
             this.pageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.currentURLToFavoritesTool = new System.Windows.Forms.ToolStripMenuItem();
-            this.currentURLToBlockedSitesTool = new System.Windows.Forms.ToolStripMenuItem();
+            this.currentURLToUnblockedSitesTool = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.popupBlockerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.temporarilyAllowPopupsTool = new System.Windows.Forms.ToolStripMenuItem();
@@ -224,7 +224,7 @@ namespace SolroRex
 
             this.addToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.currentURLToFavoritesTool,
-            this.currentURLToBlockedSitesTool});
+            this.currentURLToUnblockedSitesTool});
             this.addToolStripMenuItem.Name = "addToolStripMenuItem";
             this.addToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.addToolStripMenuItem.Text = "Add";
@@ -235,10 +235,10 @@ namespace SolroRex
             this.currentURLToFavoritesTool.Text = "Current URL To Favorites";
             this.currentURLToFavoritesTool.Click += new System.EventHandler(this.currentURLToFavoritesTool_Click);
 
-            this.currentURLToBlockedSitesTool.Name = "currentURLToBlockedSitesTool";
-            this.currentURLToBlockedSitesTool.Size = new System.Drawing.Size(242, 22);
-            this.currentURLToBlockedSitesTool.Text = "Current URL To Unblocked Sites";
-            this.currentURLToBlockedSitesTool.Click += new System.EventHandler(this.currentURLToBlockedSitesTool_Click);
+            this.currentURLToUnblockedSitesTool.Name = "currentURLToUnblockedSitesTool";
+            this.currentURLToUnblockedSitesTool.Size = new System.Drawing.Size(242, 22);
+            this.currentURLToUnblockedSitesTool.Text = "Current URL To Unblocked Sites";
+            this.currentURLToUnblockedSitesTool.Click += new System.EventHandler(this.currentURLToUnblockedSitesTool_Click);
 
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(179, 6);

@@ -140,8 +140,7 @@ namespace SolroRex
                 foreach (Object obj in hist)
                 {
                     // Chk if obj is queue of 2 item string[]
-                    Object ob = obj;
-                    Object[] pair = ob as Object[]; 
+                    Object[] pair = obj as Object[]; 
 
                     if (wb.Url.ToString().ToLower() == pair[1].ToString().ToLower())
                     {
@@ -161,8 +160,7 @@ namespace SolroRex
             _Ibrowser.TravelbuttonCM.Items.Clear();
             foreach (Object obj in hist)
             {
-                Object ob = obj;
-                Object[] pair = ob as Object[]; 
+                Object[] pair = obj as Object[]; 
                 ToolStripMenuItem subItem = new ToolStripMenuItem((string)pair[0]);
                 subItem.Tag = pair[1];
                 subItem.Click += new System.EventHandler(this.MenuItem_Click);
@@ -520,7 +518,7 @@ namespace SolroRex
             iN = (int)e.CurrentProgress;
             iMax = (int)e.MaximumProgress;
             if (iMax < 1) iMax=1;
-            iPct = (int)Microsoft.VisualBasic.Conversion.Int( iN * 100L / iMax );
+            iPct = (int)(iN * 100L / iMax);
             
             if (iPct > 100 | iPct < 0) return ;
             _Ibrowser.sbprogbar.Value = iPct;
@@ -540,7 +538,7 @@ namespace SolroRex
         {
             try
             {
-                Form s = (Form)_Ibrowser.tc.SelectedForm;
+                Form selectedForm = _Ibrowser.tc.SelectedForm;
                 if (Properties.Settings.Default.MTFocus)
                 {
                     _Ibrowser.Text = "MusicTuner  - SolroRex";
@@ -622,21 +620,21 @@ namespace SolroRex
                 }
                 else
                 {
-                    frminvbrowser tmp = (frminvbrowser)s;
-                    SolroRex.Browser.IbrowserManager.CurrentBrowser = tmp.wb;
-                    tmp.Text = tmp.wb.DocumentTitle;
-                    _Ibrowser.Text = tmp.Text + " - SolroRex";
+                    frminvbrowser selectedTab = (frminvbrowser)selectedForm;
+                    SolroRex.Browser.IbrowserManager.CurrentBrowser = selectedTab.wb;
+                    selectedTab.Text = selectedTab.wb.DocumentTitle;
+                    _Ibrowser.Text = selectedTab.Text + " - SolroRex";
                     _Ibrowser.cburl.Enabled = true;
-                    _Ibrowser.cburl.Text = tmp.wb.Url.ToString();
-                    _Ibrowser.TravelButton.ButtonControl.BackEnabled = tmp.wb.CanGoBack;
-                    _Ibrowser.TravelButton.ButtonControl.ForwardEnabled = tmp.wb.CanGoForward;
+                    _Ibrowser.cburl.Text = selectedTab.wb.Url.ToString();
+                    _Ibrowser.TravelButton.ButtonControl.BackEnabled = selectedTab.wb.CanGoBack;
+                    _Ibrowser.TravelButton.ButtonControl.ForwardEnabled = selectedTab.wb.CanGoForward;
                     if (_Ibrowser.tc.TabPages.Count == 1)
                     {
-                        _Ibrowser.tc.TabPages[(Form)this].CloseButtonVisible = false;
+                        _Ibrowser.tc.TabPages[this].CloseButtonVisible = false;
                     }
                     else
                     {
-                        _Ibrowser.tc.TabPages[(Form)this].CloseButtonVisible = true;
+                        _Ibrowser.tc.TabPages[this].CloseButtonVisible = true;
                     }
                     if (_Ibrowser.tc.TabPages.Count > 4)
                     {
@@ -831,7 +829,7 @@ namespace SolroRex
             _Ibrowser.LoadFavorites();
         }
 
-        private void currentURLToBlockedSitesTool_Click(object sender, EventArgs e)
+        private void currentURLToUnblockedSitesTool_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.UnblockedSites.Add(wb.Url.ToString());
             foreach (string dom in Properties.Settings.Default.UnblockedSites)
@@ -959,7 +957,7 @@ namespace SolroRex
                 {
                     if (imagelocation.ToLower().EndsWith(s))
                     {
-                        Uri uri = new Uri(@imagelocation);
+                        Uri uri = new Uri(imagelocation);
                         WallPaper.Set(uri, WallPaper.Style.Stretched);
                         break;
                     }
@@ -968,7 +966,7 @@ namespace SolroRex
                 {
                     if (_Ibrowser.cburl.Text.EndsWith(s))
                     {
-                        Uri uri = new Uri(@_Ibrowser.cburl.Text);
+                        Uri uri = new Uri(_Ibrowser.cburl.Text);
                         WallPaper.Set(uri, WallPaper.Style.Stretched);
                         break;
                     }
@@ -983,8 +981,8 @@ namespace SolroRex
 
         private void showImagesListTool_Click(object sender, EventArgs e)
         {
-            SolroRex.ImagesList CoList = new SolroRex.ImagesList();
-            CoList.Show();
+            SolroRex.ImagesList imagesList = new SolroRex.ImagesList();
+            imagesList.Show();
         }
 
         private void openInNewTabTool_Click(object sender, EventArgs e)
