@@ -63,7 +63,7 @@ namespace SolroRex
 
         private void ImagesList_Shown(object sender, EventArgs e)
         {
-            HtmlElementCollection imgs = ((WebBrowser)IbrowserManager.CurrentBrowser).Document.GetElementsByTagName("img");
+            HtmlElementCollection imgs = IbrowserManager.CurrentBrowser.Document.GetElementsByTagName("img");
             foreach (HtmlElement x in imgs)
             {
                 string imgURL = x.GetAttribute("src").ToString();

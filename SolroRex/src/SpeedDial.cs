@@ -21,7 +21,7 @@ namespace SolroRex
     private WebBrowser wb7 = new WebBrowser();
     private WebBrowser wb8 = new WebBrowser();
     private WebBrowser wb9 = new WebBrowser();
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer)null;
+    private System.ComponentModel.IContainer components = null;
     private TableLayoutPanel tlp;
     internal SpeedDialfrm speedDialfrm1;
     internal SpeedDialfrm speedDialfrm9;
@@ -246,14 +246,14 @@ namespace SolroRex
       if (!(Settings.Default.SD1Title + Settings.Default.SD1URL != ""))
         return;
       this.speedDialfrm1.lbtitle.Text = Settings.Default.SD1Title;
-      Bitmap bitmap = this.GenerateScreenshotWB1(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB1(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm1.pb.Image?.Dispose();
-      this.speedDialfrm1.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm1.pb.Image = bitmap;
     }
 
     internal void pb1_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD1URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD1URL);
     }
 
     private void wb2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -261,14 +261,14 @@ namespace SolroRex
       if (!(Settings.Default.SD2Title + Settings.Default.SD2URL != ""))
         return;
       this.speedDialfrm2.lbtitle.Text = Settings.Default.SD2Title;
-      Bitmap bitmap = this.GenerateScreenshotWB2(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB2(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm2.pb.Image?.Dispose();
-      this.speedDialfrm2.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm2.pb.Image = bitmap;
     }
 
     internal void pb2_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD2URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD2URL);
     }
 
     private void wb3_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -276,14 +276,14 @@ namespace SolroRex
       if (!(Settings.Default.SD3Title + Settings.Default.SD3URL != ""))
         return;
       this.speedDialfrm3.lbtitle.Text = Settings.Default.SD3Title;
-      Bitmap bitmap = this.GenerateScreenshotWB3(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB3(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm3.pb.Image?.Dispose();
-      this.speedDialfrm3.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm3.pb.Image = bitmap;
     }
 
     internal void pb3_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD3URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD3URL);
     }
 
     private void wb4_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -291,14 +291,14 @@ namespace SolroRex
       if (!(Settings.Default.SD4Title + Settings.Default.SD4URL != ""))
         return;
       this.speedDialfrm4.lbtitle.Text = Settings.Default.SD4Title;
-      Bitmap bitmap = this.GenerateScreenshotWB4(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB4(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm4.pb.Image?.Dispose();
-      this.speedDialfrm4.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm4.pb.Image = bitmap;
     }
 
     internal void pb4_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD4URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD4URL);
     }
 
     private void wb5_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -306,14 +306,14 @@ namespace SolroRex
       if (!(Settings.Default.SD5Title + Settings.Default.SD5URL != ""))
         return;
       this.speedDialfrm5.lbtitle.Text = Settings.Default.SD5Title;
-      Bitmap bitmap = this.GenerateScreenshotWB5(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB5(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm5.pb.Image?.Dispose();
-      this.speedDialfrm5.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm5.pb.Image = bitmap;
     }
 
     internal void pb5_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD5URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD5URL);
     }
 
     private void wb6_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -321,14 +321,14 @@ namespace SolroRex
       if (!(Settings.Default.SD6Title + Settings.Default.SD6URL != ""))
         return;
       this.speedDialfrm6.lbtitle.Text = Settings.Default.SD6Title;
-      Bitmap bitmap = this.GenerateScreenshotWB6(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB6(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm6.pb.Image?.Dispose();
-      this.speedDialfrm6.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm6.pb.Image = bitmap;
     }
 
     internal void pb6_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD6URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD6URL);
     }
 
     private void wb7_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -336,14 +336,14 @@ namespace SolroRex
       if (!(Settings.Default.SD7Title + Settings.Default.SD7URL != ""))
         return;
       this.speedDialfrm7.lbtitle.Text = Settings.Default.SD7Title;
-      Bitmap bitmap = this.GenerateScreenshotWB7(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB7(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm7.pb.Image?.Dispose();
-      this.speedDialfrm7.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm7.pb.Image = bitmap;
     }
 
     internal void pb7_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD7URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD7URL);
     }
 
     private void wb8_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -351,14 +351,14 @@ namespace SolroRex
       if (!(Settings.Default.SD8Title + Settings.Default.SD8URL != ""))
         return;
       this.speedDialfrm8.lbtitle.Text = Settings.Default.SD8Title;
-      Bitmap bitmap = this.GenerateScreenshotWB8(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB8(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm8.pb.Image?.Dispose();
-      this.speedDialfrm8.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm8.pb.Image = bitmap;
     }
 
     internal void pb8_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD8URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD8URL);
     }
 
     private void wb9_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -366,14 +366,14 @@ namespace SolroRex
       if (!(Settings.Default.SD9Title + Settings.Default.SD9URL != ""))
         return;
       this.speedDialfrm9.lbtitle.Text = Settings.Default.SD9Title;
-      Bitmap bitmap = this.GenerateScreenshotWB9(((Control) IbrowserManager.CurrentBrowser).Width, ((Control) IbrowserManager.CurrentBrowser).Height);
+      Bitmap bitmap = this.GenerateScreenshotWB9(IbrowserManager.CurrentBrowser.Width, IbrowserManager.CurrentBrowser.Height);
       this.speedDialfrm9.pb.Image?.Dispose();
-      this.speedDialfrm9.pb.Image = (System.Drawing.Image)bitmap;
+      this.speedDialfrm9.pb.Image = bitmap;
     }
 
     internal void pb9_MouseClick(object sender, MouseEventArgs e)
     {
-      IbrowserManager.AddTab(this._ibrowser.tc, (Form)new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD9URL);
+      IbrowserManager.AddTab(this._ibrowser.tc, new frminvbrowser(this._ibrowser, null, null, null, null), Settings.Default.SD9URL);
     }
 
     private void addDialTool1_Click(object sender, EventArgs e)
@@ -381,7 +381,7 @@ namespace SolroRex
       Properties.Settings.Default.SD1Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -390,7 +390,7 @@ namespace SolroRex
       Properties.Settings.Default.SD2Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -399,7 +399,7 @@ namespace SolroRex
       Properties.Settings.Default.SD3Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -408,7 +408,7 @@ namespace SolroRex
       Properties.Settings.Default.SD4Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -417,7 +417,7 @@ namespace SolroRex
       Properties.Settings.Default.SD5Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -426,7 +426,7 @@ namespace SolroRex
       Properties.Settings.Default.SD6Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -435,7 +435,7 @@ namespace SolroRex
       Properties.Settings.Default.SD7Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -444,7 +444,7 @@ namespace SolroRex
       Properties.Settings.Default.SD8Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -453,7 +453,7 @@ namespace SolroRex
       Properties.Settings.Default.SD9Check = true;
       using (SpeedDialDialog dialog = new SpeedDialDialog(this, this._ibrowser))
       {
-        int num = (int) dialog.ShowDialog();
+        dialog.ShowDialog();
       }
     }
 
@@ -517,15 +517,15 @@ namespace SolroRex
       this.tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
       this.tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
       this.tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.33333f));
-      this.tlp.Controls.Add((Control)this.speedDialfrm9, 2, 2);
-      this.tlp.Controls.Add((Control)this.speedDialfrm8, 1, 2);
-      this.tlp.Controls.Add((Control)this.speedDialfrm7, 0, 2);
-      this.tlp.Controls.Add((Control)this.speedDialfrm6, 2, 1);
-      this.tlp.Controls.Add((Control)this.speedDialfrm5, 1, 1);
-      this.tlp.Controls.Add((Control)this.speedDialfrm4, 0, 1);
-      this.tlp.Controls.Add((Control)this.speedDialfrm3, 2, 0);
-      this.tlp.Controls.Add((Control)this.speedDialfrm2, 1, 0);
-      this.tlp.Controls.Add((Control)this.speedDialfrm1, 0, 0);
+      this.tlp.Controls.Add(this.speedDialfrm9, 2, 2);
+      this.tlp.Controls.Add(this.speedDialfrm8, 1, 2);
+      this.tlp.Controls.Add(this.speedDialfrm7, 0, 2);
+      this.tlp.Controls.Add(this.speedDialfrm6, 2, 1);
+      this.tlp.Controls.Add(this.speedDialfrm5, 1, 1);
+      this.tlp.Controls.Add(this.speedDialfrm4, 0, 1);
+      this.tlp.Controls.Add(this.speedDialfrm3, 2, 0);
+      this.tlp.Controls.Add(this.speedDialfrm2, 1, 0);
+      this.tlp.Controls.Add(this.speedDialfrm1, 0, 0);
       this.tlp.Dock = DockStyle.Fill;
       this.tlp.GrowStyle = TableLayoutPanelGrowStyle.FixedSize;
       this.tlp.Location = new System.Drawing.Point(0, 0);
@@ -593,7 +593,7 @@ namespace SolroRex
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(784, 562);
-      this.Controls.Add((Control)this.tlp);
+      this.Controls.Add(this.tlp);
       this.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
       this.Name = "SpeedDial";
       this.Text = "Speed Dial";
