@@ -39,9 +39,9 @@ namespace SolroRex
                     // while a pattern written Ads matches nothing.
                     src = img.src;
 
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
                             // Matching is by substring, so a pattern can occur anywhere in the
                             // address.
@@ -66,9 +66,9 @@ namespace SolroRex
                 {
                     // Embeds get the same lowercase substring test on their src.
                     src = embed.src;
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
                             Remove(embed as mshtml.IHTMLDOMNode);
                         }
@@ -89,9 +89,9 @@ namespace SolroRex
                 {
                     // Only the script's src address is tested, not its inline text.
                     src = script.src;
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
                             Remove(script as mshtml.IHTMLDOMNode);
                         }
@@ -116,12 +116,12 @@ namespace SolroRex
                     {
                         src = (lnk as mshtml.IHTMLLinkElement).href;
 
-                        foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                        foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                         {
                             // An empty or missing href is skipped rather than tested.
                             if (!String.IsNullOrEmpty(src))
                             {
-                                if (src.ToLower().Contains(bc))
+                                if (src.ToLower().Contains(pattern))
                                 {
                                     Remove(lnk as mshtml.IHTMLDOMNode);
                                 }
@@ -133,11 +133,11 @@ namespace SolroRex
                     {
                         src = (lnk as mshtml.IHTMLAnchorElement).href;
 
-                        foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                        foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                         {
                             if (!String.IsNullOrEmpty(src))
                             {
-                                if (src.ToLower().Contains(bc))
+                                if (src.ToLower().Contains(pattern))
                                 {
                                     Remove(lnk as mshtml.IHTMLDOMNode);
                                 }
@@ -163,9 +163,9 @@ namespace SolroRex
                     // such as ad also matches a class named header.
                     src = div.getAttributeNode("class").nodeValue.ToString();
 
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
                             Remove(div as mshtml.IHTMLDOMNode);
                         }
@@ -180,11 +180,11 @@ namespace SolroRex
             }
 
             // OBJECT TAG
-            foreach (mshtml.IHTMLElement2 div in htmlDoc.getElementsByTagName("OBJECT").Cast<object>().ToList())
+            foreach (mshtml.IHTMLElement2 objectElement in htmlDoc.getElementsByTagName("OBJECT").Cast<object>().ToList())
             {
                 // Only PARAM children are examined; a match removes that PARAM while its OBJECT
                 // and sibling PARAMs stay in the page.
-                foreach (mshtml.IHTMLElement4 param in div.getElementsByTagName("PARAM").Cast<object>().ToList())
+                foreach (mshtml.IHTMLElement4 param in objectElement.getElementsByTagName("PARAM").Cast<object>().ToList())
                 {
                     try
                     {
@@ -195,9 +195,9 @@ namespace SolroRex
                         {
                             src = param.getAttributeNode("VALUE").nodeValue.ToString();
 
-                            foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                            foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                             {
-                                if (src.ToLower().Contains(bc))
+                                if (src.ToLower().Contains(pattern))
                                 {
                                     Remove(param as mshtml.IHTMLDOMNode);
                                 }
@@ -215,18 +215,18 @@ namespace SolroRex
             }
 
             // IFrame TAG
-            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("IFRAME").Cast<object>().ToList())
+            foreach (mshtml.IHTMLElement4 iframe in htmlDoc.getElementsByTagName("IFRAME").Cast<object>().ToList())
             {
                 try
                 {
                     // IFRAMEs are tested on their src attribute.
-                    src = div.getAttributeNode("src").nodeValue.ToString();
+                    src = iframe.getAttributeNode("src").nodeValue.ToString();
 
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
-                            Remove(div as mshtml.IHTMLDOMNode);
+                            Remove(iframe as mshtml.IHTMLDOMNode);
                         }
                     }
                 }
@@ -239,17 +239,17 @@ namespace SolroRex
 
 
             // FRAME TAG
-            foreach (mshtml.IHTMLElement4 div in htmlDoc.getElementsByTagName("FRAME").Cast<object>().ToList())
+            foreach (mshtml.IHTMLElement4 frame in htmlDoc.getElementsByTagName("FRAME").Cast<object>().ToList())
             {
                 try
                 {
-                    src = div.getAttributeNode("src").nodeValue.ToString();
+                    src = frame.getAttributeNode("src").nodeValue.ToString();
 
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockURLS)
                     {
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
-                            Remove(div as mshtml.IHTMLDOMNode);
+                            Remove(frame as mshtml.IHTMLDOMNode);
                         }
                     }
                 }
@@ -278,11 +278,11 @@ namespace SolroRex
                 {
                     src = div.getAttributeNode("class").nodeValue.ToString();
 
-                    foreach (string bc in SolroRex.Properties.Settings.Default.AdBlockMovieURLS)
+                    foreach (string pattern in SolroRex.Properties.Settings.Default.AdBlockMovieURLS)
                     {
                         // Lowercased as in BlockAds, so movie patterns also need to be lower case
                         // to match.
-                        if (src.ToLower().Contains(bc))
+                        if (src.ToLower().Contains(pattern))
                         {
                             Remove(div as mshtml.IHTMLDOMNode);
                         }

@@ -81,9 +81,9 @@ namespace SolroRex
                     adobeflashprogbar.Value = 0;
                 };
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
-                MessageBox.Show(exe.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -208,9 +208,9 @@ namespace SolroRex
                     adobereaderprogbar.Value = 0;
                 };
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
-                MessageBox.Show(exe.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -267,9 +267,9 @@ namespace SolroRex
                     javaprogbar.Value = 0;
                 };
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
-                MessageBox.Show(exe.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -330,9 +330,9 @@ namespace SolroRex
                     silverlightprogbar.Value = 0;
                 };
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
-                MessageBox.Show(exe.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -27,12 +27,12 @@ namespace SolroRex
         public string FormatBytes(long bytes)
         {
             string[] Suffix = { "GB", "MB", "KB", "Bytes" };
-            long optget = (long)Math.Pow(1024, Suffix.Length - 1);
-            foreach (string i in Suffix)
+            long unitSize = (long)Math.Pow(1024, Suffix.Length - 1);
+            foreach (string unit in Suffix)
             {
-                if (bytes > optget)
-                    return string.Format("{0:##.##} {1}", decimal.Divide(bytes, optget), i);
-                optget /= 1024;
+                if (bytes > unitSize)
+                    return string.Format("{0:##.##} {1}", decimal.Divide(bytes, unitSize), unit);
+                unitSize /= 1024;
             }
             return "0 Bytes";
         }

@@ -186,8 +186,8 @@ namespace SolroRex
             // 
             this.BGCookieWorker.WorkerReportsProgress = true;
             this.BGCookieWorker.WorkerSupportsCancellation = true;
-            this.BGCookieWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BGWorker_DoWork);
-            this.BGCookieWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BGWorker_ProgressChanged);
+            this.BGCookieWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BGCookieWorker_DoWork);
+            this.BGCookieWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BGCookieWorker_ProgressChanged);
             this.BGCookieWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BGCookieWorker_RunWorkerCompleted);
             // 
             // lbtotal

@@ -277,12 +277,12 @@ namespace SolroRex
         }
 
         //Cookie worker methods
-        private void BGWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        private void BGCookieWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             BGCookieWorker.ReportProgress(0);
         }
 
-        private void BGWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        private void BGCookieWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
             string path = Environment.GetFolderPath(Environment.SpecialFolder.Cookies);
 

@@ -37,7 +37,7 @@ namespace SolroRex
         {
             if (SolroRex.Properties.Settings.Default.BlankPage)
             {
-                custompageindex = false;
+                showingCustomPages = false;
                 cbsettings.SelectedIndex = 0;
                 txturl1.ReadOnly = true;
                 txturl2.ReadOnly = true;
@@ -46,7 +46,7 @@ namespace SolroRex
             }
             else if (SolroRex.Properties.Settings.Default.LastVisitedPage)
             {
-                custompageindex = false;
+                showingCustomPages = false;
                 cbsettings.SelectedIndex = 2;
                 txturl1.ReadOnly = true;
                 txturl2.ReadOnly = true;
@@ -55,7 +55,7 @@ namespace SolroRex
             }
             else if (SolroRex.Properties.Settings.Default.CustomPage)
             {
-                custompageindex = true;
+                showingCustomPages = true;
                 cbsettings.SelectedIndex = 1;
                 txturl1.ReadOnly = false;
                 txturl2.ReadOnly = false;
@@ -66,7 +66,7 @@ namespace SolroRex
 
         private void HomePageSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (custompageindex)
+            if (showingCustomPages)
             {
                 SolroRex.Properties.Settings.Default.HomePage1 = txturl1.Text;
                 SolroRex.Properties.Settings.Default.HomePage2 = txturl2.Text;
@@ -83,7 +83,7 @@ namespace SolroRex
         /// True only while the boxes show custom addresses, so that "about:blank" or a last-visited
         /// address is never cached as a custom page.
         /// </summary>
-        private bool custompageindex = false;
+        private bool showingCustomPages = false;
         
         /// <summary>
         /// SelectionChangeCommitted is raised for user picks only, so the SelectedIndex assignments
@@ -103,13 +103,13 @@ namespace SolroRex
                 txturl2.ReadOnly = false;
                 txturl1.Text = homepage1;
                 txturl2.Text = homepage2;
-                custompageindex = true;
+                showingCustomPages = true;
             }
             else if (cbsettings.SelectedIndex == 0) //Blank
             {
                 // For example, if the user types two addresses under Custom and then picks Blank,
                 // both are saved here, and picking Custom again puts them back.
-                if (custompageindex)
+                if (showingCustomPages)
                 {
                     homepage1 = txturl1.Text;
                     homepage2 = txturl2.Text;
@@ -123,12 +123,12 @@ namespace SolroRex
                 txturl2.Text = "";
                 txturl1.ReadOnly = true;
                 txturl2.ReadOnly = true;
-                custompageindex = false;
+                showingCustomPages = false;
             }
 
             else if (cbsettings.SelectedIndex == 2) //Last Visited
             {
-                if (custompageindex)
+                if (showingCustomPages)
                 {
                     homepage1 = txturl1.Text;
                     homepage2 = txturl2.Text;
@@ -150,7 +150,7 @@ namespace SolroRex
 
                 txturl1.ReadOnly = true;
                 txturl2.ReadOnly = true;
-                custompageindex = false;
+                showingCustomPages = false;
             }
         }
     }

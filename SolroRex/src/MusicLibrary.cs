@@ -28,10 +28,10 @@ namespace SolroRex
             var gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, imgBar.Height),
                                                  Color.FromArgb(86, 98, 123), Color.FromArgb(18, 29, 54)); //Blue
 
-            Graphics gBrush = Graphics.FromImage(imgBar);
+            Graphics graphics = Graphics.FromImage(imgBar);
 
-            gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
-            gBrush.Dispose();
+            graphics.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
+            graphics.Dispose();
 
             Toolbar.BackgroundImage = imgBar;
             gbrush.Dispose();
@@ -44,10 +44,10 @@ namespace SolroRex
             var gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, imgSc.Height),
                                                  Color.FromArgb(86, 98, 123), Color.FromArgb(18, 29, 54)); //Blue
 
-            Graphics gBrush = Graphics.FromImage(imgSc);
+            Graphics graphics = Graphics.FromImage(imgSc);
 
-            gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
-            gBrush.Dispose();
+            graphics.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
+            graphics.Dispose();
 
             SC.BackgroundImage = imgSc;
             gbrush.Dispose();
@@ -60,10 +60,10 @@ namespace SolroRex
             var gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, imgBar.Height),
                                                  Color.FromArgb(29, 29, 29), Color.FromArgb(29, 29, 29)); // Black
 
-            Graphics gBrush = Graphics.FromImage(imgBar);
+            Graphics graphics = Graphics.FromImage(imgBar);
 
-            gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
-            gBrush.Dispose();
+            graphics.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
+            graphics.Dispose();
             Toolbar.BackgroundImage = imgBar;
             gbrush.Dispose();
         }
@@ -75,10 +75,10 @@ namespace SolroRex
             var gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, imgSc.Height),
                                                  Color.FromArgb(29, 29, 29), Color.FromArgb(29, 29, 29)); // Black
 
-            Graphics gBrush = Graphics.FromImage(imgSc);
+            Graphics graphics = Graphics.FromImage(imgSc);
 
-            gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
-            gBrush.Dispose();
+            graphics.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
+            graphics.Dispose();
 
             SC.BackgroundImage = imgSc;
             gbrush.Dispose();
@@ -91,10 +91,10 @@ namespace SolroRex
             var gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, imgBar.Height),
                                                  Color.FromArgb(206, 208, 215), Color.FromArgb(206, 208, 215)); // WHITE
 
-            Graphics gBrush = Graphics.FromImage(imgBar);
+            Graphics graphics = Graphics.FromImage(imgBar);
 
-            gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
-            gBrush.Dispose();
+            graphics.FillRectangle(gbrush, new Rectangle(0, 0, imgBar.Width, imgBar.Height));
+            graphics.Dispose();
             Toolbar.BackgroundImage = imgBar;
             gbrush.Dispose();
         }
@@ -106,10 +106,10 @@ namespace SolroRex
             var gbrush = new LinearGradientBrush(new Point(0, 0), new Point(0, imgSc.Height),
                                                  Color.FromArgb(206, 208, 215), Color.FromArgb(206, 208, 215)); // White
 
-            Graphics gBrush = Graphics.FromImage(imgSc);
+            Graphics graphics = Graphics.FromImage(imgSc);
 
-            gBrush.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
-            gBrush.Dispose();
+            graphics.FillRectangle(gbrush, new Rectangle(0, 0, imgSc.Width, imgSc.Height));
+            graphics.Dispose();
 
             SC.BackgroundImage = imgSc;
             gbrush.Dispose();
@@ -131,9 +131,9 @@ namespace SolroRex
         {
             try
             {
-                foreach (string _fileName in Directory.GetFiles(targetDirectory))
+                foreach (string fileName in Directory.GetFiles(targetDirectory))
                 {
-                    ProcessSong(_fileName);
+                    ProcessSong(fileName);
                 }
 
                 foreach (string subDirectory in Directory.GetDirectories(targetDirectory))
@@ -360,13 +360,13 @@ namespace SolroRex
 
         private void shufflePlaylistTool_Click(object sender, EventArgs e)
         {
-            var Random1 = new Random();
+            var random = new Random();
             tvplaylist.BeginUpdate();
             var list = new ArrayList(tvplaylist.Nodes);
             tvplaylist.Nodes.Clear();
             while (list.Count > 0)
             {
-                int i = Random1.Next(0, list.Count);
+                int i = random.Next(0, list.Count);
                 tvplaylist.Nodes.Add((TreeNode) list[i]);
                 list.RemoveAt(i);
             }
@@ -375,8 +375,7 @@ namespace SolroRex
 
         private void startPlaylistTool_Click(object sender, EventArgs e)
         {
-            IWMPPlaylist playlist = null;
-            playlist = _ibrowser.mediaplayer.newPlaylist("ZalsaTro Playlist", "");
+            IWMPPlaylist playlist = _ibrowser.mediaplayer.newPlaylist("ZalsaTro Playlist", "");
 
             foreach (TreeNode n in tvplaylist.Nodes)
             {

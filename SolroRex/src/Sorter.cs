@@ -17,24 +17,24 @@ namespace SolroRex
             ListViewItem lX = (ListViewItem)x;
             ListViewItem lY = (ListViewItem)y;
             
-            if (column == 2)//Then we will sort by the item number
+            if (column == 2)//Then we will sort by the bytes the size stands for
             {
-                decimal xItemNumber = Size(lX.SubItems[column].Text);
-                decimal yItemNumber = Size(lY.SubItems[column].Text);
+                decimal xBytes = Size(lX.SubItems[column].Text);
+                decimal yBytes = Size(lY.SubItems[column].Text);
                 if(bAscending)
                 {
-                    if (xItemNumber < yItemNumber)
+                    if (xBytes < yBytes)
                         return -1;
-                    else if (xItemNumber == yItemNumber)
+                    else if (xBytes == yBytes)
                         return 0;
                     else
                         return 1;
                 }
                 else
                 {
-                    if (xItemNumber > yItemNumber)
+                    if (xBytes > yBytes)
                         return -1;
-                    else if (xItemNumber == yItemNumber)
+                    else if (xBytes == yBytes)
                         return 0;
                     else
                         return 1;
@@ -43,7 +43,7 @@ namespace SolroRex
 
 
             }
-            else//Else we will sort by name, date or length
+            else//Else we will sort by the text
             {
                 string lhs = lX.SubItems[column].Text;
                 string rhs = lY.SubItems[column].Text;

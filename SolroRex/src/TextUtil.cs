@@ -49,10 +49,10 @@ namespace SolroRex
                 }
                 SeqStart += Seq.Length;
 
-                int SeqEndIdex = Str.IndexOf(SeqEnd, SeqStart);
+                int SeqEndIndex = Str.IndexOf(SeqEnd, SeqStart);
 
                 int Length;
-                if (SeqEndIdex > 0) Length = SeqEndIdex - SeqStart;
+                if (SeqEndIndex > 0) Length = SeqEndIndex - SeqStart;
                 else Length = Str.Length - SeqStart;
 
                 return Original.Substring(SeqStart, Length);

@@ -10,10 +10,10 @@ namespace SolroRex
         public static void UnZip(string SrcFile, string DstDir, int BufferSize)
         {
             using FileStream fsIn = new FileStream(SrcFile, FileMode.Open, FileAccess.Read);
-            using ZipInputStream zipSteam = new ZipInputStream(fsIn);
+            using ZipInputStream zipStream = new ZipInputStream(fsIn);
             ZipEntry currentEntry;
             
-            while ((currentEntry = zipSteam.GetNextEntry()) != null)
+            while ((currentEntry = zipStream.GetNextEntry()) != null)
             {
                 if (!IsWithinDirectory(DstDir, DstDir + currentEntry.Name))
                 {
@@ -39,7 +39,7 @@ namespace SolroRex
                 using FileStream fsOut = new FileStream(DstDir + currentEntry.Name, FileMode.Create, FileAccess.Write);
                 int count;
                 byte[] data = new byte[BufferSize];
-                while ((count = zipSteam.Read(data, 0, data.Length)) > 0)
+                while ((count = zipStream.Read(data, 0, data.Length)) > 0)
                 {
                     fsOut.Write(data, 0, count);
                 }
@@ -48,7 +48,7 @@ namespace SolroRex
 
 
             }
-            zipSteam.Close();
+            zipStream.Close();
             fsIn.Close();
            
         }
