@@ -64,13 +64,8 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
-                    if (wcdlcomplete.Cancelled)
+                    if (DownloadFailed(wcdlcomplete))
                     {
-                        return;
-                    }
-                    if (wcdlcomplete.Error != null)
-                    {
-                        MessageBox.Show(wcdlcomplete.Error.Message);
                         return;
                     }
                     AdobeFlash.Exited += new EventHandler(AdobeFlash_Exited);
@@ -191,13 +186,8 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
-                    if (wcdlcomplete.Cancelled)
+                    if (DownloadFailed(wcdlcomplete))
                     {
-                        return;
-                    }
-                    if (wcdlcomplete.Error != null)
-                    {
-                        MessageBox.Show(wcdlcomplete.Error.Message);
                         return;
                     }
                     AdobeReader.Exited += new EventHandler(AdobeReader_Exited);
@@ -250,13 +240,8 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
-                    if (wcdlcomplete.Cancelled)
+                    if (DownloadFailed(wcdlcomplete))
                     {
-                        return;
-                    }
-                    if (wcdlcomplete.Error != null)
-                    {
-                        MessageBox.Show(wcdlcomplete.Error.Message);
                         return;
                     }
                     Java.Exited += new EventHandler(Java_Exited);
@@ -313,13 +298,8 @@ namespace SolroRex
                 };
                 client.DownloadFileCompleted += delegate(object state, System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
                 {
-                    if (wcdlcomplete.Cancelled)
+                    if (DownloadFailed(wcdlcomplete))
                     {
-                        return;
-                    }
-                    if (wcdlcomplete.Error != null)
-                    {
-                        MessageBox.Show(wcdlcomplete.Error.Message);
                         return;
                     }
                     Silverlight.Exited += new EventHandler(Silverlight_Exited);
@@ -356,6 +336,21 @@ namespace SolroRex
             {
 
             }
+        }
+
+        // A cancelled download starts no installer; a failed one shows its error and starts none.
+        private static bool DownloadFailed(System.ComponentModel.AsyncCompletedEventArgs wcdlcomplete)
+        {
+            if (wcdlcomplete.Cancelled)
+            {
+                return true;
+            }
+            if (wcdlcomplete.Error != null)
+            {
+                MessageBox.Show(wcdlcomplete.Error.Message);
+                return true;
+            }
+            return false;
         }
 
         private void lbaddons_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
