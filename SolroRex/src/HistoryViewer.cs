@@ -196,7 +196,7 @@ namespace SolroRex
             {
                 return;
             }
-            if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
+            if (IsAddress(tvlist.SelectedNode.Text))
             {
                 if (UrlList.Contains(tvlist.SelectedNode))
                 {
@@ -382,7 +382,7 @@ namespace SolroRex
             {
                 if (e.Node.Text != "")
                 {
-                    if (e.Node.Text.StartsWith("http://") || e.Node.Text.StartsWith("https://"))
+                    if (IsAddress(e.Node.Text))
                     {
                         frminvbrowser frmibrowser = new frminvbrowser(_main, null, null, null, null);
                         IbrowserManager.AddTab(_main.tc, frmibrowser, e.Node.Text);
@@ -397,6 +397,12 @@ namespace SolroRex
             {
                 MessageBox.Show("Error trying to open the selected file!"); 
             }
+        }
+
+        // A history node whose text is a web address, as opposed to a file.
+        private static bool IsAddress(string text)
+        {
+            return text.StartsWith("http://") || text.StartsWith("https://");
         }
 
         public static string ExtractDomainNameFromURL(string Url)
@@ -523,7 +529,7 @@ namespace SolroRex
 
         private void deleteSelectedItemTool_Click(object sender, EventArgs e)
         {
-            if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
+            if (IsAddress(tvlist.SelectedNode.Text))
             {
                 if (UrlList.Contains(tvlist.SelectedNode))
                 {
@@ -680,7 +686,7 @@ namespace SolroRex
             {
                 if (tvlist.SelectedNode.Text != "")
                 {
-                    if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
+                    if (IsAddress(tvlist.SelectedNode.Text))
                     {
                         frminvbrowser frmibrowser = new frminvbrowser(_main, null, null, null, null);
                         IbrowserManager.AddTab(_main.tc, frmibrowser, tvlist.SelectedNode.Text);
@@ -703,7 +709,7 @@ namespace SolroRex
             {
                 if (tvlist.SelectedNode.Text != "")
                 {
-                    if (tvlist.SelectedNode.Text.StartsWith("http://") || tvlist.SelectedNode.Text.StartsWith("https://"))
+                    if (IsAddress(tvlist.SelectedNode.Text))
                     {
                         
                     }
